@@ -1,0 +1,14 @@
+using DevExpress.XtraEditors;
+
+namespace FenroNor.PlantToolsCommon
+{
+  /// <summary>
+  /// Adds no behavior of its own.
+  /// </summary>
+  public class XtraUserControlWithHelp : XtraUserControl
+  {
+    public XtraUserControlWithHelp()
+    {
+    }
+  }
+}

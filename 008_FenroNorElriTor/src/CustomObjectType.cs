@@ -1,0 +1,14 @@
+namespace FenroNor.ElriTor
+{
+    public enum CustomObjectType
+    {
+        None,
+        Asset,
+        Command,
+        Folder,
+        SubFolder,
+        FolderItem,
+        HyperLink,
+        Class,
+    }
+}
