@@ -16,6 +16,7 @@ namespace FenroNor.PlantToolsAllModule
 		/// </summary>
 		public static EventHandler<SchemaChangedEventArgs> DatabaseSchemaChanged;
 		public static bool IsCollaborationNotSupportedDialogShown;
+		public static bool IsServerUnreachableDialogShown;
 
 		public static bool IsRibbonHelpPluginInitialised
 		{

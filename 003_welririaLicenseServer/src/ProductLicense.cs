@@ -4,7 +4,7 @@ using System.Linq;
 using log4net;
 using FenroNor.Swp;
 using System.Net;
-using AqaPlantToolLogger;
+using FenroNor.PlantToolLogger;
 
 namespace welriria.LicenseServer {
     /// <summary>

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceProcess;
 using Microsoft.Win32;
-using AqaPlantToolLogger;
+using FenroNor.PlantToolLogger;
 using System.Runtime.ExceptionServices;
 
 namespace welriria.LicenseServer

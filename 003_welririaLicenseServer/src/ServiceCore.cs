@@ -151,7 +151,7 @@ namespace welriria.LicenseServer
             {
                _httpListener.Prefixes.Remove(HttpListenerAddress);
                _httpListener.Abort();
-               _httpListener.Dispose();
+               ((IDisposable)_httpListener).Dispose();
             }
             catch (Exception ex)
             {
@@ -253,7 +253,7 @@ namespace welriria.LicenseServer
             {
                _httpListener.Prefixes.Remove(HttpListenerAddress);
                _httpListener.Abort();
-               _httpListener.Dispose();
+               ((IDisposable)_httpListener).Dispose();
             }
             catch { }
             _retryStartTimer.Change(RetryStartInterval, Timeout.Infinite);

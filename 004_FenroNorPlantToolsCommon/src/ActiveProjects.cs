@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 
 using FenroNor.PlantToolResources.Resources;
 
-using DevExpress.XtraEditors;
 
 namespace FenroNor.PlantToolsCommon
 {

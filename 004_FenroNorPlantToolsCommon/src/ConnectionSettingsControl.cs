@@ -351,7 +351,7 @@ namespace FenroNor.PlantToolsCommon
                     // passes.
                     if (string.IsNullOrWhiteSpace(_connSettings.ProxyServerName?.Trim()))
                     {
-                        _dxErrorProvider.SetError(_txbServerName, PlantToolsResources.ConnectionSetting_Invalid_ServerName, ErrorType.Critical);
+                        _dxErrorProvider.SetError(_txbServerName, PlantToolsResources.ConnectionSetting_Invalid_ServerName, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                     }
                 }
 
@@ -359,12 +359,12 @@ namespace FenroNor.PlantToolsCommon
                 {
                     if (string.IsNullOrWhiteSpace(_connSettings.UserName?.Trim()))
                     {
-                        _dxErrorProvider.SetError(_tebUser, PlantToolsResources.ConnectionSetting_Invalid_UserName, ErrorType.Critical);
+                        _dxErrorProvider.SetError(_tebUser, PlantToolsResources.ConnectionSetting_Invalid_UserName, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                     }
 
                     if (string.IsNullOrWhiteSpace(_connSettings.Password?.Trim()))
                     {
-                        _dxErrorProvider.SetError(_bedPassword, PlantToolsResources.ConnectionSetting_Invalid_Password, ErrorType.Critical);
+                        _dxErrorProvider.SetError(_bedPassword, PlantToolsResources.ConnectionSetting_Invalid_Password, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                     }
                 }
             }

@@ -38,8 +38,8 @@ namespace FenroNor.PlantToolsCommon
 
             // Removing the handler before adding it keeps this instance subscribed at most once,
             // so a language change triggers only one Localize call.
-            PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
-            PlantToolResources.PlantToolsLanguageChanged += OnCurrentLanguageChanged;
+            PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
+            PlantToolResources.PlantToolResources.PlantToolsLanguageChanged += OnCurrentLanguageChanged;
 
             // InitializeComponent must run before Localize, because Localize writes to controls
             // that are only created here.

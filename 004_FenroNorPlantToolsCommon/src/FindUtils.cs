@@ -1,13 +1,6 @@
 using System;
 using System.Text;
 using System.Text.RegularExpressions;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Windows.Forms;
 using System.Linq;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Alerter;
 
 namespace FenroNor.PlantToolsCommon
 {
@@ -45,7 +44,7 @@ namespace FenroNor.PlantToolsCommon
             // This is the same call as the owner overload above with owner set to null. Named
             // arguments are mixed with positional ones, so any positional argument after a named
             // one must stay in its declared slot.
-            return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, name: null, mainInstruction: mainInstruction, content: content, buttons: buttons, GenericDialogIcons.Information, null, null, GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, flagDefaults: SkipReminderFlagDefinition.SkipReminderFlag.None, hideAllButtons: false, c_buttonTexts, true);
+            return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, GenericDialogIcons.Information, null, null, GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, c_buttonTexts, true);
         }
         public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogButtons buttons, bool useVerificationFlag)
         {

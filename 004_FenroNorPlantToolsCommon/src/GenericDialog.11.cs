@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 
 namespace FenroNor.PlantToolsCommon
 {

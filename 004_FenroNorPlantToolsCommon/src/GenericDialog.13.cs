@@ -1,4 +1,3 @@
-using FenroNor.CommonLib;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

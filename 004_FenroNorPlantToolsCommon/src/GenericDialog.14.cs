@@ -1,13 +1,6 @@
-using FenroNor.PlantToolsCommon.GeneralAuxClasses;
-using FenroNor.PlantToolsCommon.Logging;
-using FenroNor.PlantToolsCommon.Settings;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
-using static FenroNor.PlantToolsCommon.GenericDialogButtonsDefinition;
-using static FenroNor.PlantToolsCommon.GenericDialogIconsDefinition;
 
 namespace FenroNor.PlantToolsCommon
 {
@@ -158,19 +151,19 @@ namespace FenroNor.PlantToolsCommon
       dialogID: dialogID,
       formWidth: -1,
       owner: owner,
-      customTitle: null,
+      title: null,
       mainInstruction: mainInstruction,
       content: content,
       buttons: buttons,
-      icon: GenericDialogIcons.Information,
+      mainIcon: GenericDialogIcons.Information,
       expandedInfo: null,
       footer: null,
       footerIcon: GenericDialogIcons.None,
       useVerificationFlag: useVerificationFlag,
-      skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-      useSkipReminderFlagTimePeriods: false,
+      skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+      reduceSkipReminder: false,
       buttonTexts: buttonTexts,
-      showFlagCheckBox: true
+      baseDialogMarker: true
   );
   }
 
@@ -252,19 +245,19 @@ namespace FenroNor.PlantToolsCommon
        dialogID: dialogID,
        formWidth: -1,
        owner: owner,
-       customTitle: null,
+       title: null,
        mainInstruction: mainInstruction,
        content: content,
        buttons: GenericDialogButtons.OK,
-       icon: GenericDialogIcons.Information,
+       mainIcon: GenericDialogIcons.Information,
        expandedInfo: expandedInfo,
        footer: footer,
        footerIcon: footerIcon,
        useVerificationFlag: useVerificationFlag,
-       skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-       useSkipReminderFlagTimePeriods: false,
+       skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+       reduceSkipReminder: false,
        buttonTexts: buttonTexts,
-       showFlagCheckBox: true
+       baseDialogMarker: true
    );
   }
 
@@ -287,19 +280,19 @@ namespace FenroNor.PlantToolsCommon
        dialogID: dialogID,
        formWidth: formWidth,
        owner: owner,
-       customTitle: null,
+       title: null,
        mainInstruction: mainInstruction,
        content: content,
        buttons: GenericDialogButtons.OK,
-       icon: GenericDialogIcons.Information,
+       mainIcon: GenericDialogIcons.Information,
        expandedInfo: expandedInfo,
        footer: footer,
        footerIcon: footerIcon,
        useVerificationFlag: useVerificationFlag,
-       skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-       useSkipReminderFlagTimePeriods: false,
+       skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+       reduceSkipReminder: false,
        buttonTexts: buttonTexts,
-       showFlagCheckBox: true
+       baseDialogMarker: true
    );
   }
 
@@ -320,19 +313,19 @@ namespace FenroNor.PlantToolsCommon
        dialogID: dialogID,
        formWidth: -1,
        owner: null,                           // no owner
-       customTitle: null,
+       title: null,
        mainInstruction: mainInstruction,
        content: content,
        buttons: GenericDialogButtons.OK,
-       icon: GenericDialogIcons.Information,
+       mainIcon: GenericDialogIcons.Information,
        expandedInfo: expandedInfo,
        footer: footer,
        footerIcon: footerIcon,
        useVerificationFlag: useVerificationFlag,
-       skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-       useSkipReminderFlagTimePeriods: false,
+       skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+       reduceSkipReminder: false,
        buttonTexts: buttonTexts,
-       showFlagCheckBox: true
+       baseDialogMarker: true
    );
   }
 
@@ -354,19 +347,19 @@ namespace FenroNor.PlantToolsCommon
        dialogID: dialogID,
        formWidth: formWidth,
        owner: null,                      // no owner
-       customTitle: null,
+       title: null,
        mainInstruction: mainInstruction,
        content: content,
        buttons: GenericDialogButtons.OK,
-       icon: GenericDialogIcons.Information,
+       mainIcon: GenericDialogIcons.Information,
        expandedInfo: expandedInfo,
        footer: footer,
        footerIcon: footerIcon,
        useVerificationFlag: useVerificationFlag,
-       skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-       useSkipReminderFlagTimePeriods: false,
+       skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+       reduceSkipReminder: false,
        buttonTexts: buttonTexts,
-       showFlagCheckBox: true
+       baseDialogMarker: true
    );
   }
 
@@ -413,19 +406,19 @@ namespace FenroNor.PlantToolsCommon
        dialogID: dialogID,
        formWidth: -1,
        owner: owner,
-       customTitle: null,
+       title: null,
        mainInstruction: mainInstruction,
        content: content,
        buttons: GenericDialogButtons.OK,
-       icon: GenericDialogIcons.None,
+       mainIcon: GenericDialogIcons.None,
        expandedInfo: null,
        footer: footer,
        footerIcon: footerIcon,
        useVerificationFlag: useVerificationFlag,
-       skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-       useSkipReminderFlagTimePeriods: false,
+       skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+       reduceSkipReminder: false,
        buttonTexts: buttonTexts,
-       showFlagCheckBox: true
+       baseDialogMarker: true
    );
   }
 
@@ -446,19 +439,19 @@ namespace FenroNor.PlantToolsCommon
        dialogID: dialogID,
        formWidth: formWidth,
        owner: owner,
-       customTitle: null,
+       title: null,
        mainInstruction: mainInstruction,
        content: content,
        buttons: GenericDialogButtons.OK,
-       icon: GenericDialogIcons.Information,
+       mainIcon: GenericDialogIcons.Information,
        expandedInfo: null,
        footer: footer,
        footerIcon: footerIcon,
        useVerificationFlag: useVerificationFlag,
-       skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-       useSkipReminderFlagTimePeriods: false,
+       skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+       reduceSkipReminder: false,
        buttonTexts: buttonTexts,
-       showFlagCheckBox: true
+       baseDialogMarker: true
    );
   }
 
@@ -478,19 +471,19 @@ namespace FenroNor.PlantToolsCommon
        dialogID: dialogID,
        formWidth: -1,
        owner: null,
-       customTitle: null,
+       title: null,
        mainInstruction: mainInstruction,
        content: content,
        buttons: GenericDialogButtons.OK,
-       icon: GenericDialogIcons.None,
+       mainIcon: GenericDialogIcons.None,
        expandedInfo: null,
        footer: footer,
        footerIcon: footerIcon,
        useVerificationFlag: useVerificationFlag,
-       skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
-       useSkipReminderFlagTimePeriods: false,
+       skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
+       reduceSkipReminder: false,
        buttonTexts: buttonTexts,
-       showFlagCheckBox: true
+       baseDialogMarker: true
    );
   }
 

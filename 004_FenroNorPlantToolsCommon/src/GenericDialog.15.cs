@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 namespace FenroNor.PlantToolsCommon;
 
 public partial class GenericDialog
@@ -36,9 +41,9 @@ public partial class GenericDialog
         // The caller name tells the form which entry point created it. The button set is always Ok
         // | Cancel here.
         GenericDialogForm verificationDialog = new GenericDialogForm(dialogID, String.IsNullOrEmpty(title) ? OverallTitle : title, mainInstruction, content, 
-            GenericDialogButtons.Ok | GenericDialogButtons.Cancel, GenericDialogIcons.Warning, dllString, footer, footerIcon, useVerificationFlag,
-            iFormWidth: formWidth == -1 ? FormWidth : formWidth, useToolWindowStyle: UseToolWindowStyle, audioOnStart: PlaySystemSounds, iFormImage: _imageFormIcon, iFormImage2: _imageFormImage, skipReminder: skipReminder,
-            reduceSkipReminder: reduceSkipReminder, buttonTexts: buttonTexts, caller: "ShowOkCancelInfo");
+            GenericDialogButtons.OKCancel, GenericDialogIcons.Warning, dllString, footer, footerIcon, useVerificationFlag,
+            null, 0, null, 0, UseToolWindowStyle, formWidth == -1 ? FormWidth : formWidth, PlaySystemSounds, _imageFormIcon, _imageFormImage, skipReminder,
+            reduceSkipReminder, buttonTexts, "ShowOkCancelInfo");
 
         try
         {

@@ -1,16 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraLayout;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils;
-using PelberaPlantToolResources.ACEncryption;
-using DevExpress.XtraLayout.Helpers;
+using FenroNor.PlantToolResources;
 using Microsoft.Win32;
 using static FenroNor.PlantToolsCommon.GenericDialog;
-using static DevExpress.XtraEditors.Internal.MaskManager.AdvRangeMaskProperty;
-using DevExpress.XtraTreeList;
 
 namespace FenroNor.PlantToolsCommon
 {

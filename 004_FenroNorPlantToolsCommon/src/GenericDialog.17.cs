@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Controls;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -33,7 +32,7 @@ namespace FenroNor.PlantToolsCommon
         /// </summary>
         public static DialogResult ShowOkCancelInfo(int dialogID, string content, Dictionary<GenericDialogButtonKey, string> buttonTexts = null)
         {
-            return ShowOkCancelInfo(dialogID, owner: null, title: null, content, buttonTexts);
+            return ShowOkCancelInfo(dialogID, -1, null, null, content, buttonTexts: buttonTexts);
         }
 
         /// <summary>
@@ -42,7 +41,7 @@ namespace FenroNor.PlantToolsCommon
         /// </summary>
         public static DialogResult ShowOkCancelInfo(int dialogID, short formWidth, string content, Dictionary<GenericDialogButtonKey, string> buttonTexts = null)
         {
-            return ShowOkCancelInfo(dialogID, formWidth, owner: null, title: null, content, buttonTexts);
+            return ShowOkCancelInfo(dialogID, formWidth, null, null, content, buttonTexts: buttonTexts);
         }
 
         #endregion
@@ -92,25 +91,25 @@ namespace FenroNor.PlantToolsCommon
                 title: string.IsNullOrEmpty(title) ? OverallTitle : title,
                 mainInstruction: mainInstruction,
                 content: content,
-                dialogButtons: GenericDialogButtons.OkCancel,
+                buttons: GenericDialogButtons.OKCancel,
                 mainIcon: mainIcon,
                 expandedInfo: expandedInfo,
                 footer: footer,
                 footerIcon: footerIcon,
                 useVerificationFlag: useVerificationFlag,
-                verificationFlagText: null,
-                skipReminderSuppressionCounter: 0,
+                taskButtons: null,
+                defaultTaskButtonIndex: 0,
                 radioButtons: radioButtons,
                 defaultRadioButtonIndex: defaultRadioButtonIndex,
-                useToolWindowStyle: UseToolWindowStyle,
+                useToolWindowOnXP: UseToolWindowStyle,
                 formWidth: formWidth == -1 ? FormWidth : formWidth,
                 playSystemSounds: PlaySystemSounds,
-                imageFormIcon: _imageFormIcon,
-                imageFormImage: _imageFormImage,
-                skipReminderFlag: skipReminder,
+                formIcon: _imageFormIcon,
+                formImage: _imageFormImage,
+                skipReminder: skipReminder,
                 reduceSkipReminder: reduceSkipReminder,
                 buttonTexts: buttonTexts,
-                marker: "ShowRadioBox");
+                showDialogKey: "ShowRadioBox");
 
             // The result is assigned on both branches of the owner check, which the compiler
             // requires before it is used after the try block.

@@ -4,9 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Media;
 using System.Windows.Forms;
 
-using PlantTools.Common;
-using PlantTools.Common.Utils.Constants;
-using PlantTools.Resources;
 
 
 namespace FenroNor.PlantToolsCommon;

@@ -1,7 +1,6 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FenroNor.AqPlantToolCommon;
-using FenroNor.PlantToolsCommon.Properties;
 namespace FenroNor.PlantToolsCommon
 {
 	public partial class GenericDialog
@@ -12,7 +11,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, short formWidth, string mainInstruction, string content, string footer, GenericDialogIcons footerIcon, string radioButtons, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, formWidth, null, null, mainInstruction, content, GenericDialogIcons.Question, null, footer, footerIcon, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, formWidth, null, null, mainInstruction, content, GenericDialogIcons.Question, null, footer, footerIcon, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -21,7 +20,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, IWin32Window? owner, string mainInstruction, string content, string radioButtons, int defaultRadioButtonIndex, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, -1, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, -1, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -29,7 +28,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, short formWidth, IWin32Window? owner, string mainInstruction, string content, string radioButtons, int defaultRadioButtonIndex, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, formWidth, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, formWidth, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -38,7 +37,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, string mainInstruction, string content, string radioButtons, int defaultRadioButtonIndex, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, -1, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, -1, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -46,7 +45,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, short formWidth, string mainInstruction, string content, string radioButtons, int defaultRadioButtonIndex, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, formWidth, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, formWidth, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, defaultRadioButtonIndex, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -54,7 +53,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, IWin32Window? owner, string mainInstruction, string content, string radioButtons, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, -1, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, -1, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -62,7 +61,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, short formWidth, IWin32Window? owner, string mainInstruction, string content, string radioButtons, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, formWidth, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, formWidth, owner, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -70,7 +69,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, string mainInstruction, string content, string radioButtons, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, -1, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, -1, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>
@@ -78,7 +77,7 @@ namespace FenroNor.PlantToolsCommon
 		/// </summary>
 		public static int ShowRadioBox(int dialogID, short formWidth, string mainInstruction, string content, string radioButtons, Dictionary<GenericDialogButtonKey, string>? buttonTexts = null)
 		{
-			return ShowRadioBox(dialogID, formWidth, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, showCancelButton: false, buttonTexts);
+			return ShowRadioBox(dialogID, formWidth, null, null, mainInstruction, content, GenericDialogIcons.Question, null, null, GenericDialogIcons.None, useVerificationFlag: false, radioButtons, 0, SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 		}
 
 		/// <summary>

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PelberaPlantToolResources;
-using PelberaPlantToolsCore;
-using PelberaPlantToolsCore.Resources;
-using DevExpress.XtraEditors;
+using FenroNor.PlantToolResources;
 
 namespace FenroNor.PlantToolsCommon
 {

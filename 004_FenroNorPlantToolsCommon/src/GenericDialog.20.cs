@@ -2,7 +2,6 @@ using System; // Type
 using System.Collections.Generic; // Dictionary
 using System.Windows.Forms;
 
-using DevExpress.Utils.Svg;  // SvgImageConverter
 
 namespace FenroNor.PlantToolsCommon
 {

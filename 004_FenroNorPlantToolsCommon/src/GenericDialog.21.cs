@@ -1,6 +1,6 @@
 using FenroNor.PlantToolsCommon;
 using log4net;
-using SkipReminderFlagDefinition;
+using static FenroNor.PlantToolsCommon.SkipReminderFlagDefinition;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -179,17 +179,16 @@ namespace FenroNor.PlantToolsCommon
                 footer,
                 footerIcon,
                 useVerificationFlag,
-                levelOption: 0, 
-                dialogOptionalID: 0,
-                toolWindowStyle: UseToolWindowStyle,
-                playSystemSounds: PlaySystemSounds,
-                displayImage: _imageFormImage,
-                displayIcon: _imageFormIcon,
-                formWidth: (formWidth == -1)? FormWidth : formWidth,
-                skipReminder: skipReminder, 
-                reduceSkipReminderForms: reduceSkipReminder,
-                buttonTexts: buttonTexts, 
-                sourceMethod: "ShowWarning"))
+                null, 0, null, 0,
+                UseToolWindowStyle,
+                (formWidth == -1)? FormWidth : formWidth,
+                PlaySystemSounds,
+                _imageFormIcon,
+                _imageFormImage,
+                skipReminder, 
+                reduceSkipReminder,
+                buttonTexts, 
+                "ShowWarning"))
                 {
 
                 // Binding Invoke captures the handlers subscribed at this moment, and later

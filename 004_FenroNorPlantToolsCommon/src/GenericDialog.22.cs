@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using FenroNor.PlantToolsCommon.Configuration;
-using FenroNor.PlantToolsCommon.Enums;
-using DevExpress.Utils.MVVM;
 using Microsoft.Win32;
-using Path3DModelingVersion3Namespace;
 using System.Collections.Generic;
 
 namespace FenroNor.PlantToolsCommon {

@@ -1,11 +1,6 @@
-using FenroNor.PlantToolsCommon.Language;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static FenroNor.PlantToolsCommon.Appraisal.AppraisalData;
-using static FenroNor.PlantToolsCommon.DialogRelated.AppraisalDialogData;
-using static FenroNor.PlantToolsCommon.Dialogues.GenericDialogOption;
-using static FenroNor.PlantToolsCommon.Dialogues.SkipReminderFlagDefinition;
-using env = FenroNor.PlantToolsCommon.ApplicationEnvironment;
+using static FenroNor.PlantToolsCommon.SkipReminderFlagDefinition;
 
 namespace FenroNor.PlantToolsCommon {
    public partial class GenericDialog {

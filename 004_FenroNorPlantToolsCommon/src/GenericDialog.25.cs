@@ -132,7 +132,7 @@ namespace FenroNor.PlantToolsCommon
                                               , string content
                                               , bool useVerificationFlag
                                               , Dictionary<GenericDialogButtonKey, string> buttonTexts = null)
-            => ShowYNCQuestion(dialogID, formWidth: -1, owner, formTitle: null, content, mainInstruction, footer: null
+            => ShowYNCQuestion(dialogID, formWidth: -1, owner, title: null, content, mainInstruction, footer: null
                                     , footerIcon: GenericDialogIcons.None, useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace FenroNor.PlantToolsCommon
                                                                    , string content
                                                                    , bool useVerificationFlag
                                                                    , Dictionary<GenericDialogButtonKey, string> buttonTexts = null)
-            => ShowYNCQuestion(dialogID, formWidth, owner, formTitle: null, content, mainInstruction, footer: null
+            => ShowYNCQuestion(dialogID, formWidth, owner, title: null, content, mainInstruction, footer: null
                                     , footerIcon: GenericDialogIcons.None, useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts);
 
         public static DoNotShowAgainFlagDialogResult ShowYNCQuestion(int dialogID
@@ -574,29 +574,29 @@ namespace FenroNor.PlantToolsCommon
             // passed on as the minimum width. The title, tool window style, sound and images come
             // from class-level settings read on each call, so changing them affects the next
             // dialog shown. An empty title counts as no title and gets OverallTitle.
-            using (GenericDialogForm frmGenericInfo = new GenericDialogForm(id: dialogID
-                                                                          , title: string.IsNullOrEmpty(title) ? OverallTitle : title
-                                                                          , instruction: mainInstruction
-                                                                          , text: content
-                                                                          , buttons: GenericDialogButtons.YesNo
-                                                                          , icon: GenericDialogIcons.None
-                                                                          , variableInfo: verificationText
-                                                                          , verificationFlagText: footer
-                                                                          , verificationIcon: footerIcon
-                                                                          , addVerificationCheckbox: useVerificationFlag
-                                                                          , expandedInfo: null
-                                                                          , expandedDetail: 0
-                                                                          , contentHyperlink: null
-                                                                          , contentHyperlinkInfo: 0
-                                                                          , useToolWindowStyle: UseToolWindowStyle
-                                                                          , minFormWidth : formWidth == -1 ? FormWidth : formWidth
-                                                                          , playSoundOnDisplay: PlaySystemSounds
-                                                                          , formIcon: _imageFormIcon
-                                                                          , backgroundImage: _imageFormImage
-                                                                          , skipReminder: skipReminder
-                                                                          , reduceSkipReminder: reduceSkipReminder
-                                                                          , buttonTexts: buttonTexts
-                                                                          , curMthdName: "ShowYNQuestion")
+            using (GenericDialogForm frmGenericInfo = new GenericDialogForm(dialogID
+                                                                          , string.IsNullOrEmpty(title) ? OverallTitle : title
+                                                                          , mainInstruction
+                                                                          , content
+                                                                          , GenericDialogButtons.YesNo
+                                                                          , GenericDialogIcons.None
+                                                                          , verificationText
+                                                                          , footer
+                                                                          , footerIcon
+                                                                          , useVerificationFlag
+                                                                          , null
+                                                                          , 0
+                                                                          , null
+                                                                          , 0
+                                                                          , UseToolWindowStyle
+                                                                          , formWidth == -1 ? FormWidth : formWidth
+                                                                          , PlaySystemSounds
+                                                                          , _imageFormIcon
+                                                                          , _imageFormImage
+                                                                          , skipReminder
+                                                                          , reduceSkipReminder
+                                                                          , buttonTexts
+                                                                          , "ShowYNQuestion")
             )
             {
                 // Handlers are added to this form instance only, and the form is disposed at the

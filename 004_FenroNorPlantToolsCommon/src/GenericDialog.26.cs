@@ -1,5 +1,4 @@
 using FenroNor.PlantToolsCommon;
-using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,8 +1,6 @@
 #region
 
-using FenroNor.DevExpressExtensions;
-using FenroNor.PlantToolsCommon.ExceptionFormater;
-using PelberaPlantToolResources.Properties;
+using FenroNor.PlantToolResources;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -668,27 +666,27 @@ namespace FenroNor.PlantToolsCommon
             // is always Error, whatever the caller wants.
             using (GenericDialogForm formDialog = new GenericDialogForm(
                                                    dialogID,
-                                                   overallTitle: String.IsNullOrEmpty(title) ? OverallTitle : title,
-                                                   mainInstruction: mainInstruction,
-                                                   content: content,
-                                                   iconGenericDialogButtons: GenericDialogButtons.OK,
-                                                   iconGenericDialog: GenericDialogIcons.Error,
-                                                   buttonTextReminder: buttonTextReminder,
-                                                   footer: footer,
-                                                   footerIcon: footerIcon,
-                                                   useVerificationFlag: useVerificationFlag,
-                                                   inputBoxTitle: null,
-                                                   defaultTextboxValue: 0,
-                                                   buttonTextVerification: null,
-                                                   textBoxType: 0,
-                                                   useToolWindowStyle: UseToolWindowStyle,
+                                                   String.IsNullOrEmpty(title) ? OverallTitle : title,
+                                                   mainInstruction,
+                                                   content,
+                                                   GenericDialogButtons.OK,
+                                                   GenericDialogIcons.Error,
+                                                   buttonTextReminder,
+                                                   footer,
+                                                   footerIcon,
+                                                   useVerificationFlag,
+                                                   null,
+                                                   0,
+                                                   null,
+                                                   0,
+                                                   UseToolWindowStyle,
                                                    formWidth == -1 ? FormWidth : formWidth,
-                                                   playSystemSounds: PlaySystemSounds,
-                                                   imageFormIcon: _imageFormIcon,
-                                                   imageForm: _imageFormImage,
-                                                   skipReminder: skipReminder,
-                                                   reduceSkipReminder: reduceSkipReminder,
-                                                   buttonTexts: buttonTexts
+                                                   PlaySystemSounds,
+                                                   _imageFormIcon,
+                                                   _imageFormImage,
+                                                   skipReminder,
+                                                   reduceSkipReminder,
+                                                   buttonTexts
                 )
             )
             {

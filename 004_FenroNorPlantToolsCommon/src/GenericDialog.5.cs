@@ -1,5 +1,3 @@
-using PelberaServices.Logging;
-using PlantToolsCommon.Rules;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -1028,29 +1026,29 @@ namespace FenroNor.PlantToolsCommon
             // 480, -1 gives FormWidth. callingMethodName is "ShowInfo" for every overload, since
             // all of them reach this one.
             using (var form = new GenericDialogForm(
-                dialogID: dialogID,
-                title: (string.IsNullOrEmpty(title)) ? OverallTitle : title,
-                mainInstruction: mainInstruction,
-                content: content,
-                buttons: GenericDialogButtons.YesNo,
-                icon: GenericDialogIcons.None,
-                expansionInstruction: expansionText,
-                footer: footer,
-                footerIcon: footerIcon,
-                useVerificationFlag: useVerificationFlag,
-                verificationInstruction: null,
-                defaultButton: 0,
-                radioButtonsInstructions: null,
-                defaultRadioButton: 0,
-                useToolWindowStyle: UseToolWindowStyle,
-                formWidth: (formWidth == -1) ? FormWidth : formWidth,
-                playSystemSounds: PlaySystemSounds,
-                formIcon: _imageFormIcon,
-                formImage: _imageFormImage,
-                skipReminderFlag: skipReminder,
-                reduceSkipReminderFlag: reduceSkipReminder,
-                genericDialogButtonTexts: buttonTexts,
-                callingMethodName: nameof(ShowInfo)))
+                dialogID,
+                (string.IsNullOrEmpty(title)) ? OverallTitle : title,
+                mainInstruction,
+                content,
+                GenericDialogButtons.YesNo,
+                GenericDialogIcons.None,
+                expansionText,
+                footer,
+                footerIcon,
+                useVerificationFlag,
+                null,
+                0,
+                null,
+                0,
+                UseToolWindowStyle,
+                (formWidth == -1) ? FormWidth : formWidth,
+                PlaySystemSounds,
+                _imageFormIcon,
+                _imageFormImage,
+                skipReminder,
+                reduceSkipReminder,
+                buttonTexts,
+                nameof(ShowInfo)))
             {
                 // The handler is attached to this form only. The form holds the delegate, not the
                 // other way round, so disposal at the end of using is enough and no removal is

@@ -1,5 +1,3 @@
-using FenroNor.PelberaPlantTools;
-using DevExpress.Utils.Menu;
 using System.Windows.Forms;
 
 namespace FenroNor.PlantToolsCommon
@@ -396,7 +394,7 @@ namespace FenroNor.PlantToolsCommon
             // The button set is fixed in this overload and not taken from the caller.
             return ShowMessageBox(
                 -9, -1, owner, null,
-                mainInstruction, content, GenericDialogButtons.CancelOKTryAgain, GenericDialogIcons.Information,
+                mainInstruction, content, GenericDialogButtons.OK, GenericDialogIcons.Information,
                 null, footer, footerIcon, useVerificationFlag,
                 SkipReminderFlagDefinition.SkipReminderFlag.None, false, c_buttonTexts);
         }
@@ -422,10 +420,10 @@ namespace FenroNor.PlantToolsCommon
         public static DoNotShowAgainFlagDialogResult ShowMessageBox(
             string mainInstruction, string content, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
         {
-            // Passes the button set GenericDialogButtons.CancelOKTryAgain.
+            // Passes the button set GenericDialogButtons.OK.
             return ShowMessageBox(
                 -9, -1, null, null, mainInstruction, content,
-                GenericDialogButtons.CancelOKTryAgain, GenericDialogIcons.Information,
+                GenericDialogButtons.OK, GenericDialogIcons.Information,
                 null, footer, footerIcon, useVerificationFlag,
                 SkipReminderFlagDefinition.SkipReminderFlag.None, false, c_buttonTexts);
         }

@@ -2,12 +2,7 @@ using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Windows.Forms;
 using System.Windows.Forms.Layout;
-using FenroNor.PlantToolsCommon.Logging;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Drawing;
-using PlantToolResources.Languages.Properties;
+using FenroNor.PlantToolResources;
 
 namespace FenroNor.PlantToolsCommon
 {
@@ -65,21 +60,21 @@ namespace FenroNor.PlantToolsCommon
 			// Named arguments are used so that the long run of nulls and defaults lines up with
 			// the right parameters. mainTitle, expandedInfo and footer are null here, and the
 			// footer icon is None.
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogButtons buttons, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogButtons buttons, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogButtons buttons, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogButtons buttons, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
@@ -123,21 +118,21 @@ namespace FenroNor.PlantToolsCommon
 		#region ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogIcons mainIcon, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogIcons mainIcon, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, title: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogIcons mainIcon, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogIcons mainIcon, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogIcons mainIcon, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogIcons mainIcon, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
@@ -246,21 +241,21 @@ namespace FenroNor.PlantToolsCommon
 		#region ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, title: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogIcons mainIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: GenericDialogButtons.OK, mainIcon: mainIcon, expandedInfo: null, footer: null, footerIcon: GenericDialogIcons.None, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
@@ -301,28 +296,28 @@ namespace FenroNor.PlantToolsCommon
 		{
 			// Overloads that take buttons but no main icon fill in GenericDialogIcons.Information
 			// as the main icon.
-			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: owner, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: owner, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogButtons buttons, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogButtons buttons, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogButtons buttons, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, string mainInstruction, string content, GenericDialogButtons buttons, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo,footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo,footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
 		#region ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogButtons buttons, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, string mainInstruction, string content, GenericDialogButtons buttons, string expandedInfo, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: expandedInfo, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
@@ -371,7 +366,7 @@ namespace FenroNor.PlantToolsCommon
 		#region ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogButtons buttons, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		public static DoNotShowAgainFlagDialogResult ShowMessageBox(int dialogID, short formWidth, IWin32Window owner, string mainInstruction, string content, GenericDialogButtons buttons, string footer, GenericDialogIcons footerIcon, bool useVerificationFlag)
 		{
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: null, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: owner, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: null, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, c_buttonTexts, true);
 		}
 		#endregion
 
@@ -382,7 +377,7 @@ namespace FenroNor.PlantToolsCommon
 			// This one also passes GenericDialogIcons.None as the main icon, while its formWidth
 			// sibling passes Information. Callers may see a different icon depending only on
 			// whether they give a width.
-			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.None, expandedInfo: null, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: -1, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.None, expandedInfo: null, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 
@@ -391,7 +386,7 @@ namespace FenroNor.PlantToolsCommon
 		{
 			// The width-taking variant uses Information as its main icon, unlike the width-less
 			// one above.
-			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, mainTitle: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: null, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, checkboxType: SkipReminderFlagDefinition.SkipReminderFlag.None, forceDialogIDAsSkipReminderFlag: false, buttonTexts: c_buttonTexts, true);
+			return ShowMessageBox(dialogID: dialogID, formWidth: formWidth, owner: null, title: null, mainInstruction: mainInstruction, content: content, buttons: buttons, mainIcon: GenericDialogIcons.Information, expandedInfo: null, footer: footer, footerIcon: footerIcon, useVerificationFlag: useVerificationFlag, skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None, reduceSkipReminder: false, buttonTexts: c_buttonTexts, true);
 		}
 		#endregion
 

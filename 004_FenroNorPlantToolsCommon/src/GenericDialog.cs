@@ -308,11 +308,11 @@ public partial class GenericDialog
             GenericDialogForm d = new GenericDialogForm(dialogID,
                 string.IsNullOrEmpty(title) ? OverallTitle : title,
                 mainInstruction, content,
-                GenericDialogButtons.OK, GenericDialogIcons.ErrorIcon, expandedInfo,
+                GenericDialogButtons.OK, GenericDialogIcons.Exception, expandedInfo,
                 footer, footerIcon, useVerificationFlag,
                 null, 0,
                 null, 0,
-                useToolWindowStyle: UseToolWindowStyle,
+                useToolWindowOnXP: UseToolWindowStyle,
                 formWidth: formWidth == -1 ? FormWidth : formWidth,
                 playSystemSounds: PlaySystemSounds,
                 formIcon: _imageFormIcon, formImage: _imageFormImage,
@@ -349,7 +349,7 @@ public partial class GenericDialog
             // Writes the entry back under the same dialogID, so a later dialog with that ID reads
             // this answer. Every ShowError overload that passes no dialogID shares the one entry
             // for c_DialogID.
-            DoNotShowAgainFlagDialogResultStorage.ToRegistry(dialogID: dialogID); // Store it
+            DoNotShowAgainFlagDialogResultStorage.ToRegistry(dialogID); // Store it
         }
         return (dormrlt);
     }

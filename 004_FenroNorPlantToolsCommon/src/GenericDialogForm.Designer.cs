@@ -132,6 +132,8 @@ namespace FenroNor.PlantToolsCommon
             tlpBottom.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             tlpBottom.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             tlpBottom.Size = new System.Drawing.Size(756, 92);
+            // Mono sizes auto rows without row-spanning controls, which would fold tlpButtons to 0; 33 = button + margins.
+            tlpBottom.MinimumSize = new System.Drawing.Size(0, 33);
             tlpBottom.TabIndex = 5;
             // 
             // _lbShowHideDetails

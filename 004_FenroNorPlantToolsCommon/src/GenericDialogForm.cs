@@ -627,7 +627,8 @@ namespace FenroNor.PlantToolsCommon
         /// The form is built before the storage check, so BuildForm runs even when the dialog is
         /// then skipped. Parking the form at -99999 keeps it from flashing at a default spot before
         /// UpdateLocation places it in the Shown handler. When the storage says the dialog is not
-        /// to be shown now, the caller gets DialogResult.Ignore and no window appears.
+        /// to be shown now, the caller gets DialogResult.Abort, which the GenericDialog calls read
+        /// as "not shown" and answer with the stored result; no window appears.
         /// </summary>
         public new DialogResult ShowDialog()
         {
@@ -643,11 +644,11 @@ namespace FenroNor.PlantToolsCommon
             {
                 return base.ShowDialog();
             }
-            return DialogResult.Ignore;
+            return DialogResult.Abort;
         }
         /// <summary>
         /// A null owner falls back to the parameterless overload. Otherwise the start position and
-        /// off-screen parking are left untouched, and the same Ignore result applies when the
+        /// off-screen parking are left untouched, and the same Abort result applies when the
         /// dialog is suppressed.
         /// </summary>
         public new DialogResult ShowDialog(IWin32Window owner)
@@ -663,7 +664,7 @@ namespace FenroNor.PlantToolsCommon
             {
                 return base.ShowDialog(owner);
             }
-            return DialogResult.Ignore;
+            return DialogResult.Abort;
         }
         /// <summary>
         /// The large and middle fonts take the content label's font family, so they follow the
@@ -731,10 +732,18 @@ namespace FenroNor.PlantToolsCommon
                 {
                     dataSource.Add(SkipReminderFlagDefinition.ToDescription(SkipReminderFlagDefinition.SkipReminderFlag.TwoWeeks));
                 }
+                // The other spans callers pass (Next1Day..Next32Days, ReminderAlwaysExpired, DoNotShowAgain).
+                foreach (SkipReminderFlagDefinition.SkipReminderFlag flag in Enum.GetValues(typeof(SkipReminderFlagDefinition.SkipReminderFlag)))
+                {
+                    if (flag > SkipReminderFlagDefinition.SkipReminderFlag.TwoWeeks && SkipReminder.HasFlag(flag))
+                    {
+                        dataSource.Add(SkipReminderFlagDefinition.ToDescription(flag));
+                    }
+                }
                 _lueSkipReminder.Properties.DataSource = dataSource;
-                // At least one of the six listed duration flags must be set in SkipReminder.
-                // Otherwise the list is empty and indexing it throws. The first (shortest) listed
-                // duration is preselected.
+                // At least one duration flag must be set in SkipReminder. Otherwise the list is
+                // empty and indexing it throws. The first (shortest) listed duration is
+                // preselected.
                 _lueSkipReminder.EditValue = dataSource[0];
                 _lbcSkipReminder.Text = GetButtonText(GenericDialogButtonKey.SkipReminder);
             }

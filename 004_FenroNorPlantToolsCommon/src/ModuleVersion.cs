@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using FenroNor.PlantToolResources;
 using FenroNor.PlantToolResources.Resources;
 using FenroNor.PlantToolLogger;
-using FenroNor.PlantDialogUtil;
 
 using log4net;
 

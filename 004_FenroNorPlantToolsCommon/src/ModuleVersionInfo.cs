@@ -14,6 +14,7 @@ namespace FenroNor.PlantToolsCommon
     {
         public enum StatusMode
         {
+            Idle,
             Status,
             Download,
             Wait,
@@ -22,6 +23,12 @@ namespace FenroNor.PlantToolsCommon
         }
 
         private const string _serverUrl = "https://documentation.example/PlantTools/";
+
+        /// <summary>
+        /// The update server, read with the module's other settings: value UpdateServerUrl of
+        /// HKLM\SOFTWARE\FenroNor\PlantTools\{Name} (ending in "/"); _serverUrl when it is not set.
+        /// </summary>
+        private string ServerUrl => Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\FenroNor\PlantTools\" + Name, "UpdateServerUrl", null) as string ?? _serverUrl;
 
         /// <summary>
         /// The _save_ fields hold the values that Reset restores.
@@ -200,7 +207,7 @@ namespace FenroNor.PlantToolsCommon
                             {
                                 _releasedVersion = _save_releasedVersion = parsed;
                             }
-                            else if (fetchResult.Status == VersionFetchStatus.Ok)
+                            else if (fetchResult.Status == VersionFetchStatus.Success)
                             {
                                 fetchResult.Status = VersionFetchStatus.InvalidContent;
                                 fetchResult.Detail = content[0].Length > 200 ? content[0].Substring(0, 200) : content[0];
@@ -383,7 +390,7 @@ namespace FenroNor.PlantToolsCommon
             get
             {
                 if (string.IsNullOrEmpty(_downloadUrl))
-                    _downloadUrl = _serverUrl + UpdateName;
+                    _downloadUrl = ServerUrl + UpdateName;
                 return _downloadUrl;
             }
         }
@@ -393,7 +400,7 @@ namespace FenroNor.PlantToolsCommon
             get
             {
                 if (string.IsNullOrEmpty(_relVersionUrl))
-                    _relVersionUrl = _serverUrl + ReleasedVersionName;
+                    _relVersionUrl = ServerUrl + ReleasedVersionName;
                 return _relVersionUrl;
             }
         }
@@ -499,10 +506,10 @@ namespace FenroNor.PlantToolsCommon
         /// <summary>
         /// Ok by default, so a fetch that is skipped counts as successful.
         /// </summary>
-        public VersionFetchStatus Status { get; set; } = VersionFetchStatus.Ok;
+        public VersionFetchStatus Status { get; set; } = VersionFetchStatus.Success;
         public string Url { get; set; }
         public int? HttpStatusCode { get; set; }   // set for HttpError
         public string Detail { get; set; }         // HTTP reason / exception message / content snippet
-        public bool IsFailure => Status != VersionFetchStatus.Ok;
+        public bool IsFailure => Status != VersionFetchStatus.Success;
     }
 }

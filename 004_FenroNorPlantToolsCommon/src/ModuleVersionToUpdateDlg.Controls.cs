@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using FenroNor.PlantToolResources;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
+using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Repository;

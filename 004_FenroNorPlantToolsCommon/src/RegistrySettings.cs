@@ -1,4 +1,5 @@
 using FenroNor.PlantToolLogger;
+using FenroNor.PlantToolResources;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;

@@ -78,10 +78,10 @@ namespace FenroNor.Swp
                             return new CheckLicenseInfoServerResponse(response);
                         }
                     case 210:
-                        throw new SwpException(SwpException.StatusCode.InvalidSerialNumber
+                        throw new SwpException(StatusCode.InvalidSerialNumber
                           , httpResponse, string.Empty);
                     case 213:
-                        throw new SwpException(SwpException.StatusCode.UnknownSerialNumber
+                        throw new SwpException(StatusCode.UnknownSerialNumber
                           , httpResponse, string.Empty);
                     case 211:
                         throw new SwpException(StatusCode.InvalidVersion, httpResponse, PlantToolsResources.Msg_InvalidVersion);
@@ -102,7 +102,7 @@ namespace FenroNor.Swp
                 Log.Error("[CheckLicenseInfoOperation] -  web exception", we);
                 if (we.Status == WebExceptionStatus.ConnectFailure)
                 {
-                    throw new SwpException(SwpException.StatusCode.ServerNotAvailable
+                    throw new SwpException(StatusCode.ServerNotAvailable
                       , httpResponse, PlantToolsResources.Msg_ServerNotAvailable, we, null);
                 }
                 if (we.Response != null)
@@ -112,12 +112,12 @@ namespace FenroNor.Swp
                     {
                         if (response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired)
                         {
-                            throw new SwpException(SwpException.StatusCode.ProxyAuthenticationRequired, response,
+                            throw new SwpException(StatusCode.ProxyAuthenticationRequired, response,
                               PlantToolsResources.Msg_ProxyAuthenticationRequired, we, null);
                         }
                     }
                 }
-                throw new SwpException(SwpException.StatusCode.ServerConnectionError
+                throw new SwpException(StatusCode.ServerConnectionError
                   , PlantToolsResources.ServerConnectionError, we);
             }
             catch (SwpException se)
@@ -128,7 +128,7 @@ namespace FenroNor.Swp
             catch (Exception ex)
             {
                 Log.Error("[CheckLicenseInfoOperation] -  exception", ex);
-                throw new SwpException(SwpException.StatusCode.ServerConnectionError
+                throw new SwpException(StatusCode.ServerConnectionError
                   , httpResponse, PlantToolsResources.ServerConnectionError, ex, null);
             }
             finally

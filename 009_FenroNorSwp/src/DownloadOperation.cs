@@ -75,10 +75,10 @@ namespace FenroNor.Swp
                                 sucessCompleted = true;
                                 return (new DownloadServerResponse(localFileName));
                             case 210:
-                                throw new SwpException(SwpException.StatusCode.InvalidSerialNumber
+                                throw new SwpException(StatusCode.InvalidSerialNumber
                                   , httpResponse, String.Empty);
                             case 213:
-                                throw new SwpException(SwpException.StatusCode.UnknownSerialNumber
+                                throw new SwpException(StatusCode.UnknownSerialNumber
                                   , httpResponse, String.Empty);
                             case 211:
                                 throw new SwpException(StatusCode.InvalidVersion, httpResponse, PlantToolsResources.Msg_InvalidVersion);
@@ -122,10 +122,10 @@ namespace FenroNor.Swp
                                 }
                                 break;
                             case 210:
-                                throw new SwpException(SwpException.StatusCode.InvalidSerialNumber
+                                throw new SwpException(StatusCode.InvalidSerialNumber
                                   , URLResponse, String.Empty);
                             case 213:
-                                throw new SwpException(SwpException.StatusCode.UnknownSerialNumber
+                                throw new SwpException(StatusCode.UnknownSerialNumber
                                   , URLResponse, String.Empty);
                             case 211:
                                 throw new SwpException(StatusCode.InvalidVersion, URLResponse, PlantToolsResources.Msg_InvalidVersion);
@@ -174,7 +174,7 @@ namespace FenroNor.Swp
                 Log.Error("[DownloadOperation] - web exception", we);
                 if (we.Status == WebExceptionStatus.ConnectFailure)
                 {
-                    throw new SwpException(SwpException.StatusCode.ServerNotAvailable
+                    throw new SwpException(StatusCode.ServerNotAvailable
                       , PlantToolsResources.Msg_ServerNotAvailable, we);
                 }
                 if (we.Response != null)
@@ -184,7 +184,7 @@ namespace FenroNor.Swp
                     {
                         if (response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired)
                         {
-                            throw new SwpException(SwpException.StatusCode.ProxyAuthenticationRequired, response,
+                            throw new SwpException(StatusCode.ProxyAuthenticationRequired, response,
                               PlantToolsResources.Msg_ProxyAuthenticationRequired, we, null);
                         }
                     }

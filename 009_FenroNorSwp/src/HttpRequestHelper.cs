@@ -85,10 +85,10 @@ namespace FenroNor.Swp
 
       // SystemDefault leaves the proxy untouched. Any other type keeps the request's default proxy
       // unless it is a specific proxy, and then replaces its credentials.
-      if (connSettings != null && connSettings.ProxySettingsType != ProxySettingsType.SystemDefault)
+      if (connSettings != null && connSettings.ProxySettingsType != ProxySettingsType.IE)
       {
         IWebProxy newProxy = webRequest.Proxy;
-        if (connSettings.ProxySettingsType == ProxySettingsType.SpecificPoxy)
+        if (connSettings.ProxySettingsType == ProxySettingsType.Custom)
         {
           newProxy = new WebProxy(connSettings.ProxyServerName, connSettings.ProxyServerPort);
         }

@@ -363,4 +363,115 @@ namespace FenroNor.Swp
         }
     }
 
+    /// <summary>
+    /// Common form of the requests about a borrowed licence: product#license#machine#user.
+    /// </summary>
+    public abstract class BorrowedLicensePLSRequest : PLSRequest
+    {
+        const char Separator = '#';
+
+        protected BorrowedLicensePLSRequest(string productName, string licenseSN, string machineName, string userName)
+        {
+            if (string.IsNullOrEmpty(productName))
+            {
+                throw new System.ArgumentNullException(productName);
+            }
+            if (string.IsNullOrEmpty(licenseSN))
+            {
+                throw new System.ArgumentNullException(licenseSN);
+            }
+            ProductName = productName;
+            LicenseSN = licenseSN;
+            MachineName = machineName;
+            UserName = userName;
+        }
+
+        protected BorrowedLicensePLSRequest(string requestAsString)
+        {
+            if (string.IsNullOrEmpty(requestAsString))
+            {
+                throw new System.ArgumentNullException("requestAsString");
+            }
+            var requestParts = requestAsString.Split(Separator);
+            if (requestParts.Length < 4 || string.IsNullOrEmpty(requestParts[0]) || string.IsNullOrEmpty(requestParts[1]))
+            {
+                throw new System.ArgumentException("Invalid request", requestAsString);
+            }
+            ProductName = requestParts[0];
+            LicenseSN = requestParts[1];
+            MachineName = requestParts[2];
+            UserName = requestParts[3];
+        }
+
+        public string ProductName
+        {
+            get; private set;
+        }
+
+        public string LicenseSN
+        {
+            get; private set;
+        }
+
+        public string MachineName
+        {
+            get; private set;
+        }
+
+        public string UserName
+        {
+            get; private set;
+        }
+
+        public override string GetAsString()
+        {
+            StringBuilder request = new StringBuilder();
+            request.Append(ProductName);
+            request.Append(Separator);
+            request.Append(LicenseSN);
+            request.Append(Separator);
+            request.Append(MachineName);
+            request.Append(Separator);
+            request.Append(UserName);
+
+            return request.ToString();
+        }
+    }
+
+    public class ReturnBorrowedLicensePLSRequest : BorrowedLicensePLSRequest
+    {
+        public ReturnBorrowedLicensePLSRequest(string productName, string licenseSN, string machineName, string userName)
+            : base(productName, licenseSN, machineName, userName)
+        {
+        }
+
+        public ReturnBorrowedLicensePLSRequest(string requestAsString)
+            : base(requestAsString)
+        {
+        }
+
+        public override PLSRequestType RequestType
+        {
+            get { return PLSRequestType.ReturnBorrowedLicense; }
+        }
+    }
+
+    public class ConfirmBorrowedLicensePLSRequest : BorrowedLicensePLSRequest
+    {
+        public ConfirmBorrowedLicensePLSRequest(string productName, string licenseSN, string machineName, string userName)
+            : base(productName, licenseSN, machineName, userName)
+        {
+        }
+
+        public ConfirmBorrowedLicensePLSRequest(string requestAsString)
+            : base(requestAsString)
+        {
+        }
+
+        public override PLSRequestType RequestType
+        {
+            get { return PLSRequestType.ConfirmBorrowedLicense; }
+        }
+    }
+
 }

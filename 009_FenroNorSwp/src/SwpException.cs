@@ -4,7 +4,7 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Text;
-using LicenseManager;
+using static FenroNor.Swp.LicenseManager;
 
 namespace FenroNor.Swp
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using LicenseManager;
 using log4net;
 using FenroNor.PlantToolLogger;
 using FenroNor.PlantToolResources;
 using FenroNor.PlantToolResources.Resources;
 using FenroNor.PlantToolsCommon;
-using FenroNor.PlantToolsCommon.Interfaces;
 
 namespace FenroNor.Swp
 {
@@ -133,10 +131,10 @@ namespace FenroNor.Swp
                         // The state changes before the licence manager is told. The status label
                         // is not updated on this path.
                         _updateManager.State = StatusCode.LicenseDisabled;
-                        if (LicenseManager.LicenseManager.Instance != null)
+                        if (LicenseManager.Instance != null)
                         {
-                            LicenseManager.LicenseManager.Instance.CurrentLicenseData.ProductStatus = ProductStatus.Disabled;
-                            LicenseManager.LicenseManager.Instance.CheckLicenseMessage (false, ProductStatus.Disabled, false, false, false, null, null, StatusCode.None);
+                            LicenseManager.Instance.CurrentLicenseData.ProductStatus = ProductStatus.Disabled;
+                            LicenseManager.Instance.CheckLicenseMessage (false, ProductStatus.Disabled, false, false, false, null, null, StatusCode.None);
                         }
 
                         return false;

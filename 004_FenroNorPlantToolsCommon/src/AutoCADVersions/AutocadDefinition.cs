@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using FenroNor.PlantToolsCommon.Utils;
 using log4net;
 using Microsoft.Win32;
 

@@ -1,6 +1,5 @@
 using FenroNor.PlantToolLogger;
 using FenroNor.PlantToolResources.Resources;
-using FenroNor.PlantToolUtils;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -84,9 +83,9 @@ namespace FenroNor.PlantToolsCommon.Cloud
                      });
 
             GenericDialog.ShowInfo(
-                mtblog: 001193, null,
-                title: mainLine,
-                text: joined);
+                dialogID: 001193, null,
+                mainInstruction: mainLine,
+                content: joined);
         }
 
         public void ShowCannotCheckedOutSettingsDialog(string filename, string checkedOutByUser)
@@ -111,9 +110,9 @@ namespace FenroNor.PlantToolsCommon.Cloud
                      });
 
             GenericDialog.ShowInfo(
-                mtblog: 001206, null,
-                title: mainLine,
-                text: joined);
+                dialogID: 001206, null,
+                mainInstruction: mainLine,
+                content: joined);
         }
 
         public void ShowCannotCheckOutDialogNPOXml(string filename, string checkedOutByUser)
@@ -150,9 +149,9 @@ namespace FenroNor.PlantToolsCommon.Cloud
                      });
 
             GenericDialog.ShowInfo(
-                mtblog: 001207, null,
-                title: mainLine,
-                text: joined);
+                dialogID: 001207, null,
+                mainInstruction: mainLine,
+                content: joined);
         }
         #endregion
 

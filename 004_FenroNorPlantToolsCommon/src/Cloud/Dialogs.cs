@@ -1,4 +1,3 @@
-using FenroNor.PlantToolsCommon.Cloud.Models;
 using FenroNor.PlantToolResources.Resources;
 
 namespace FenroNor.PlantToolsCommon.Cloud;
@@ -38,9 +37,9 @@ public static class Dialogs
 
         _ = GenericDialog.ShowInfo(
             buttons,
-            parent: null,
+            owner: null,
             title,
-            instructions: instructions);
+            content: instructions);
     }
 
     /// <summary>
@@ -122,16 +121,16 @@ public static class Dialogs
             null,
             null,
             title,
-            instructions: instructions,
-            icon: icon,            
+            content: instructions,
+            mainIcon: icon,            
             expandedInfoInstruction,
             null,
-            iconExpanded: GenericDialogIcons.None,
+            footerIcon: GenericDialogIcons.None,
             false,
-            taskInstructions: tasks,
+            taskButtons: tasks,
             defaultButton,
-            showCancel: false,
-            skipReminderFlag: SkipReminderFlagDefinition.SkipReminderFlag.None,
+            showCancelButton: false,
+            skipReminder: SkipReminderFlagDefinition.SkipReminderFlag.None,
             false,
             null,
             true);

@@ -1,4 +1,3 @@
-using FenroNor.PlantToolsCommon.Resources;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -16,7 +15,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Linq;
 using FenroNor.PlantToolResources.Resources;
-using FenroNor.PlantToolsCommon.Utilities;
 
 namespace FenroNor.PlantToolsCommon.Cloud
 {

@@ -50,7 +50,7 @@ namespace FenroNor.PlantToolsCommon.Sort
             var column = new DataGridViewComboBoxColumn();
             column.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
             column.Name = "Column";
-            column.HeaderText = Resources.PlantToolsResources.Column;
+            column.HeaderText = PlantToolsResources.Column;
 
             var columnNames = new DataTable();
             columnNames.Columns.Add("Name");
@@ -70,7 +70,7 @@ namespace FenroNor.PlantToolsCommon.Sort
             column = new DataGridViewComboBoxColumn();
             column.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
             column.Name = "SortOrder";
-            column.HeaderText = Resources.PlantToolsResources.Order;
+            column.HeaderText = PlantToolsResources.Order;
 
             var sortOrderTypes = new DataTable();
             sortOrderTypes.Columns.Add("Name");
@@ -269,8 +269,8 @@ namespace FenroNor.PlantToolsCommon.Sort
             catch (ValidationException ex)
             {
                 GenericDialog.ShowError(27, this,
-                    Resources.PlantToolsResources.ErrorText, ex.Message, ex);
-                Log.Error(Resources.PlantToolsResources.ErrorText, ex);
+                    PlantToolsResources.ErrorText, ex.Message, ex);
+                Log.Error(PlantToolsResources.ErrorText, ex);
                 // On a validation error the dialog stays open and keeps the levels as edited.
                 return;
             }

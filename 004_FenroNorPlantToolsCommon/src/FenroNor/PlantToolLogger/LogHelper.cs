@@ -565,7 +565,7 @@ namespace FenroNor.PlantToolLogger
             // An empty resource means the walk found nothing. The default repository is set up at
             // most once, and only while LastResource is blank or the fallback; otherwise the last
             // resolved module name is reused with no setup.
-            if(string.IsNullOrWhiteSpace(resource))
+            if(string.IsNullOrWhiteSpace(resource) || resource.Equals(FallBackLoggerName))
             {
                 // não existe o resource
                 if(String.IsNullOrWhiteSpace(LastResource)

@@ -129,11 +129,11 @@ namespace FenroNor.UIElements
 
             if(explorerTagObject1 is not null && explorerTagObject2 is not null)
             {
-                if(explorerTagObject1.ExplorerType == TreeNodeExplorerType.File && explorerTagObject2.ExplorerType == TreeNodeExplorerType.Folder)
+                if(explorerTagObject1.ExplorerType == TreeNodeExplorerType.Document && explorerTagObject2.ExplorerType == TreeNodeExplorerType.Folder)
                 {
                     return 1;
                 }
-                else if(explorerTagObject1.ExplorerType == TreeNodeExplorerType.Folder && explorerTagObject2.ExplorerType == TreeNodeExplorerType.File)
+                else if(explorerTagObject1.ExplorerType == TreeNodeExplorerType.Folder && explorerTagObject2.ExplorerType == TreeNodeExplorerType.Document)
                 {
                     return -1;
                 }
@@ -144,7 +144,7 @@ namespace FenroNor.UIElements
                 {
                     return 1;
                 }
-                else if(explorerTagObject2.ExplorerType == TreeNodeExplorerType.File)
+                else if(explorerTagObject2.ExplorerType == TreeNodeExplorerType.Document)
                 {
                     return -1;
                 }
@@ -155,7 +155,7 @@ namespace FenroNor.UIElements
                 {
                     return -1;
                 }
-                else if(explorerTagObject1.ExplorerType == TreeNodeExplorerType.File)
+                else if(explorerTagObject1.ExplorerType == TreeNodeExplorerType.Document)
                 {
                     return 1;
                 }

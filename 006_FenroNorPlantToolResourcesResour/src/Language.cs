@@ -1,4 +1,4 @@
-namespace FenroNor.PlantToolsCommon
+namespace FenroNor.PlantToolResources
 {
     /// <summary>
     /// Lists the languages supported by Autodesk Plant 3D/P&amp;ID.
@@ -12,6 +12,10 @@ namespace FenroNor.PlantToolsCommon
         English = 1,
 
         /// <summary>German language.</summary>
-        German = 2
+        German = 2,
+
+        // Aliases: UNKNOWN/Unknown/Default (not read or not set yet) = None; EN = English, DE = German.
+        UNKNOWN = None, Unknown = None, Default = None, EN = English, DE = German,
+        FR, IT, ES, PL, HU, CS, RU, PT, CH, CHT, KO, JP
     }
 }

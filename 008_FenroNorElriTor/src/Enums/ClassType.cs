@@ -1,0 +1,10 @@
+namespace FenroNor.ElriTor.Enums
+{
+    public enum ClassType
+    {
+        None,
+        PID,
+        P3D,
+        ORTHO
+    }
+}

@@ -1,0 +1,8 @@
+namespace FenroNor.ElriTor.Enums
+{
+    public enum SLImportMode
+    {
+        AddUpdate,
+        ClearAndImport
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenroNor.ElriTor
+{
+    /// <summary>
+    /// One relationship row, returned by IDatabase_.GetRelationships.
+    /// </summary>
+    public class Relationship
+    {
+    }
+}

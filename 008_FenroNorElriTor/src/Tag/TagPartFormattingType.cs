@@ -1,0 +1,9 @@
+namespace FenroNor.ElriTor.Tag
+{
+    public enum TagPartFormattingType
+    {
+        NumericOnly,
+        TextOnly,
+        Mixed
+    }
+}

@@ -1,0 +1,2 @@
+// Stand-in for DevExpress WinForms: placeholder.
+namespace DevExpress.XtraEditors { }

@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Security.Cryptography;
+using System.Xml.Serialization;
+using FenroNor.PlantToolLogger;
+using FenroNor.PlantToolsCommon;
+using FenroNor.PlantToolsCommon.Sort;
+using log4net;
+using Xunit;
+
+// The namespace starts with "FenroNor" so that the default log configuration, which writes the
+// "FenroNor" logger hierarchy, writes these tests' log lines too.
+namespace FenroNor.PlantToolsCommon.Tests
+{
+    /// <summary>
+    /// 004 PlantToolsCommon, non-UI jobs: logging, settings, INI and path templates, command line,
+    /// crypto, locking info, filters and sort strings.
+    /// </summary>
+    public class CommonTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "CommonTests_" + Guid.NewGuid().ToString("N"));
+
+        public CommonTests()
+        {
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private string WriteFile(string name, params string[] lines)
+        {
+            string path = Path.Combine(_dir, name);
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        [Fact]
+        public void LogHelper_WritesToTheDefaultLogFile()
+        {
+            string marker = "common-log-" + Guid.NewGuid().ToString("N");
+            LogHelper.Log().Info(marker);
+
+            string logFile = LogHelper.LogFileName;
+            Assert.False(string.IsNullOrEmpty(logFile));
+            using (var reader = new StreamReader(new FileStream(logFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                Assert.Contains(marker, reader.ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void LogHelper_MainModuleGetsItsOwnRepository()
+        {
+            string name = "CommonTestsModule" + Guid.NewGuid().ToString("N");
+            Assembly module = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName(name), AssemblyBuilderAccess.Run);
+            string marker = Path.Combine(Path.GetTempPath(), name + ".IsMainLogResource");
+            try
+            {
+                var repository = LogHelper.CreateRepository(module, true);
+                Assert.Equal(name, repository.Name);
+                Assert.True(File.Exists(marker));
+                Assert.Same(repository, LogHelper.CreateRepository(module, true));
+            }
+            finally
+            {
+                File.Delete(marker);
+            }
+        }
+
+        [Fact]
+        public void ExceptionTraceHelper_JoinsTheMessageChain()
+        {
+            var ex = new InvalidOperationException("A", new IOException("B", new ArgumentException("C")));
+            Assert.Equal("A | B | C", ExceptionTraceHelper.GetExceptionMessages(ex, " | ", 10));
+            Assert.Equal("B", ExceptionTraceHelper.GetExceptionMessages(ex, " | ", 2, true));
+        }
+
+        [Fact]
+        public void BaseSettings_SaveKeepsABakCopyAndChecksTheVersion()
+        {
+            string file = Path.Combine(_dir, "sub", "settings.xml");
+            var settings = new BaseSettings { AutomaticUpdateCheck = true };
+            settings.ToXmlFile(file);
+            Assert.False(File.Exists(file + ".bak"));
+
+            var loaded = BaseSettingsRaw.FromXmlFile(file);
+            Assert.Equal(file, loaded.FileName);
+            Assert.True(loaded.AutomaticUpdateCheck);
+            loaded.AutomaticUpdateCheck = false;
+            loaded.Save();
+
+            Assert.False(BaseSettingsRaw.FromXmlFile(file).AutomaticUpdateCheck);
+            Assert.True(BaseSettingsRaw.FromXmlFile(file + ".bak").AutomaticUpdateCheck);
+            Assert.Equal(1, BaseSettingsRaw.GetVersion(file));
+
+            BaseSettingsRaw.CreateBakFile(file, 1);
+            Assert.True(File.Exists(file + ".bak.v1"));
+
+            string newer = WriteFile("newer.xml", "<BaseSettings><SettingsVersion>7</SettingsVersion></BaseSettings>");
+            Assert.Throws<SettingsException>(() => BaseSettingsRaw.GetVersion(newer));
+            Assert.Equal(7, BaseSettingsRaw.GetVersion(newer, allowHigherVersion: true));
+            Assert.Throws<SettingsException>(() => BaseSettingsRaw.FromXmlFile(Path.Combine(_dir, "missing.xml")));
+        }
+
+        [Fact]
+        public void ConnectionSettings_ValidatesClonesAndReverts()
+        {
+            var conn = new ConnectionSettings
+            {
+                ProxySettingsType = ProxySettingsType.Custom,
+                ProxyServerName = "",
+                ProxyServerPort = 8080,
+                UserName = "",
+                Password = "",
+            };
+            Assert.Throws<ValidationException>(() => conn.Validate());
+            conn.ProxyServerName = "proxy.local";
+            conn.Validate();
+            conn.UseSpecificCredentials = true;
+            Assert.Throws<ValidationException>(() => conn.Validate());
+            conn.UserName = "jane";
+            conn.Validate();
+
+            conn.MakeSaveCopy();
+            Assert.False(conn.HasChanges());
+            var clone = conn.Clone();
+            Assert.True(clone == conn);
+            Assert.NotSame(clone, conn);
+
+            conn.ProxyServerPort = 3128;
+            Assert.True(conn.HasChanges());
+            conn.RevertChanges();
+            Assert.Equal(8080, conn.ProxyServerPort);
+            Assert.False(conn.HasChanges());
+
+            // StringCopy, like string.Copy, refuses null, so unset strings cannot be cloned.
+            Assert.Throws<ArgumentNullException>(() => new ConnectionSettings().Clone());
+        }
+
+        [Fact]
+        public void BaseSettings_SavingAProxyPasswordFailsOnThePlaceholderKey()
+        {
+            string file = Path.Combine(_dir, "pw.xml");
+            var settings = new BaseSettings();
+            bool changed = false;
+            settings.ConnectionSettingsChanged += (s, e) => changed = true;
+            settings.ConnectionSettings = new ConnectionSettings { ProxySettingsType = ProxySettingsType.IE };
+            Assert.True(changed);
+
+            settings.Save(file);
+            Assert.Equal(ProxySettingsType.IE, BaseSettingsRaw.FromXmlFile(file).ConnectionSettings.ProxySettingsType);
+
+            settings.ConnectionSettings.Password = "secret";
+            Assert.Throws<SettingsException>(() => settings.Save(file));
+        }
+
+        [Fact]
+        public void IniParser_ResolvesVariablesWithinTheSection()
+        {
+            string ini = WriteFile("a.ini",
+                "top=1",
+                "[Paths]",
+                "; comment",
+                "root=C:\\p",
+                "bin=$(root)\\bin",
+                "tools=$(bin)\\tools");
+            var parser = new IniParser(ini);
+
+            Assert.True(parser.HasSection("Paths"));
+            Assert.Equal("$(bin)\\tools", parser.GetValue("Paths", "tools"));
+            Assert.Equal("C:\\p\\bin\\tools", parser.GetResolvedValue("Paths", "tools"));
+            Assert.Null(parser.TryGetValue("Paths", "missing"));
+            Assert.Null(parser.TryGetResolvedValue("Nope", "root"));
+            Assert.Throws<IniParserException>(() => parser.GetValue("Paths", "missing"));
+        }
+
+        [Fact]
+        public void PathVariables_SolvesVariablesAndCountsPastExistingFiles()
+        {
+            var variables = new PathVariables();
+            variables.DefinePathVariable("Root");
+            variables.SetVariableValue("Root", _dir);
+            variables.DefineVariable("Name");
+            variables.SetVariableValue("Name", "Plan");
+            File.WriteAllText(Path.Combine(_dir, "Plan_1.zip"), "");
+
+            string solved = variables.SolvePath("[Root]\\[Name]_[C]", true, "zip");
+            Assert.Equal(Path.Combine(_dir, "Plan_2.zip"), solved);
+            Assert.Equal("x_Plan", "x_[Name]".ProcessVariables(variables));
+
+            string today = DateTime.Now.ToString("yyyyMMdd");
+            Assert.Equal(Path.Combine(_dir, "Plan" + today + ".zip"), variables.SolvePath("[Root]\\[Name][D:YYYYMMDD]", true, "zip"));
+        }
+
+        [Fact]
+        public void PathVariables_RejectsBadTemplates()
+        {
+            var variables = new PathVariables();
+            variables.DefinePathVariable("Root");
+            variables.SetVariableValue("Root", _dir);
+            variables.DefinePathVariable("Other");
+            variables.SetVariableValue("Other", _dir);
+
+            Assert.Throws<SyntaxException>(() => variables.SolvePath("relative\\file", true, "zip"));
+            Assert.Throws<SyntaxException>(() => variables.SolvePath("[Root]\\[Other]\\f", true, "zip"));
+            Assert.Throws<SyntaxException>(() => variables.SolvePath("[Root]\\[Unknown]", true, "zip"));
+            Assert.Throws<SyntaxException>(() => variables.SolvePath("[Root]\\[Name", true, "zip"));
+            Assert.Throws<SystemException>(() => variables.SolvePath("[Root]\\missing", true, "txt"));
+        }
+
+        [Fact]
+        public void CmdLineArguments_ParsesDefinedArguments()
+        {
+            var def = new CmdLineArgumentsDefinition();
+            def.AddArgumentType("/project", true, true);
+            def.AddArgumentType("/silent", false, false);
+
+            var args = new CmdLineArguments(def, new[] { "/PROJECT", "\"C:\\a b\\p.xml\"", "/silent" });
+            Assert.Equal("C:\\a b\\p.xml", args.GetArgumentValue("/project"));
+            Assert.True(args.IsArgumentPresent("/silent"));
+
+            Assert.Throws<CmdLineArgumentsException>(() => new CmdLineArguments(def, new[] { "/silent" }));
+            Assert.Throws<CmdLineArgumentsException>(() => new CmdLineArguments(def, new[] { "/project", "x", "/other" }));
+            Assert.Equal("x", new CmdLineArguments(def, new[] { "/project", "x", "/other" }, true).GetArgumentValue("/project"));
+        }
+
+        public class CryptoSample
+        {
+            public string Name { get; set; }
+            public int Count { get; set; }
+        }
+
+        [Fact]
+        public void CryptoHelper_AesFileAndTextAndRsaRoundTrip()
+        {
+            string key, iv;
+            using (var aes = Aes.Create())
+            {
+                key = Convert.ToBase64String(aes.Key);
+                iv = Convert.ToBase64String(aes.IV);
+            }
+
+            string file = Path.Combine(_dir, "obj.enc");
+            CryptoHelper.SymEncrypt(file, new CryptoSample { Name = "pump", Count = 3 }, key, iv);
+            Assert.DoesNotContain("pump", File.ReadAllText(file));
+            var back = (CryptoSample)CryptoHelper.SymDecrypt(file, typeof(CryptoSample), key, iv);
+            Assert.Equal("pump", back.Name);
+            Assert.Equal(3, back.Count);
+
+            string cipher = CryptoHelper.SymEncryptText("secret", key, iv);
+            Assert.NotEqual("secret", cipher);
+            Assert.Equal("secret", CryptoHelper.SymDecryptText(cipher, key, iv));
+
+            using (var rsa = new RSACryptoServiceProvider(1024))
+            {
+                string encrypted = CryptoHelper.RSAEncrypt(rsa.ToXmlString(false), "licence");
+                Assert.Equal("licence", CryptoHelper.RSADecrypt(rsa.ToXmlString(true), encrypted));
+            }
+        }
+
+        [Fact]
+        public void LockingInfo_RoundTripsThroughXml()
+        {
+            string file = Path.Combine(_dir, "lock.xml");
+            var info = LockingInfo.WithUser("jane");
+            info.ApplicationName = "ElriTor";
+            info.ToXmlFile(file);
+
+            var back = LockingInfo.FromXmlFile(file);
+            Assert.Equal(info, back);
+            Assert.Equal("jane", back.User);
+            Assert.NotEqual(LockingInfo.Current, back);
+        }
+
+        [Fact]
+        public void FilterUtils_BuildsSortAndFilterStrings()
+        {
+            var levels = new List<SortLevel>
+            {
+                new SortLevel { Column = "Tag" },
+                new SortLevel(),
+                new SortLevel { Column = "Size", SortOrder = SortOrderType.Descending },
+            };
+            Assert.Equal("[Tag],[Size] DESC", FilterUtils.CreateSortString(levels));
+            Assert.Null(FilterUtils.CreateSortString(new List<SortLevel> { new SortLevel() }));
+            Assert.False(new SortLevel().IsValid);
+
+            Assert.Equal("(a) AND (b)", FilterUtils.CombineFilters("a", "b"));
+            Assert.Equal("b", FilterUtils.CombineFilters("", "b"));
+            Assert.Equal("(a) OR (b)", FilterUtils.CombineFilters("a", "b", "OR"));
+            Assert.Equal("(IsNull(Name,'') LIKE 'P*')", FilterUtils.CreateFilterFromUserInput(typeof(string), "Name", "LIKE 'P*'"));
+            Assert.Equal("(IsNull(Size, -2147483648) > 5)", FilterUtils.CreateFilterFromUserInput(typeof(int), "Size", "> 5"));
+        }
+
+        [Fact]
+        public void RegistrySettings_SavesAndLoadsUiState()
+        {
+            string app = "CommonTests_" + Guid.NewGuid().ToString("N");
+            try
+            {
+                RegistrySettings.SaveBoolSetting(app, "UI", "ShowGrid", true);
+                RegistrySettings.SaveDoubleSetting(app, "UI", "Zoom", 1.5);
+                RegistrySettings.SaveFormSettings(app, "Main", new System.Drawing.Point(10, 20), new System.Drawing.Size(300, 200), System.Windows.Forms.FormWindowState.Minimized);
+
+                Assert.True(RegistrySettings.LoadBoolSetting(app, "UI", "ShowGrid", out bool fromReg));
+                Assert.True(fromReg);
+                Assert.Equal(1.5, RegistrySettings.LoadDoubleSetting(app, "UI", "Zoom", out fromReg));
+                RegistrySettings.LoadBoolSetting(app, "NoKey", "ShowGrid", out fromReg);
+                Assert.False(fromReg);
+
+                var location = System.Drawing.Point.Empty;
+                var size = System.Drawing.Size.Empty;
+                var state = System.Windows.Forms.FormWindowState.Maximized;
+                Assert.True(RegistrySettings.LoadFormSettings(app, "Main", ref location, ref size, ref state));
+                Assert.Equal(new System.Drawing.Point(10, 20), location);
+                Assert.Equal(new System.Drawing.Size(300, 200), size);
+                Assert.Equal(System.Windows.Forms.FormWindowState.Normal, state);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.RegKeyHKCUuRelativeDefault + app, false);
+            }
+        }
+    }
+}
