@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using FenroNor.PlantToolLogger;
+using FenroNor.PlantToolResources;
 using FenroNor.PlantToolsCommon;
 using FenroNor.PlantToolsCommon.Sort;
 using log4net;
@@ -43,11 +46,19 @@ namespace FenroNor.PlantToolsCommon.Tests
         [Fact]
         public void LogHelper_WritesToTheDefaultLogFile()
         {
+            // The default repository is configured once per process by the first Log() call,
+            // which may be another test's on another thread, so wait until its file appender is there.
+            LogHelper.Log().Info("common-log-start");
+            string logFile = null;
+            for (int i = 0; i < 50 && string.IsNullOrEmpty(logFile); i++)
+            {
+                System.Threading.Thread.Sleep(i == 0 ? 0 : 100);
+                logFile = LogHelper.LogFileName;
+            }
+            Assert.False(string.IsNullOrEmpty(logFile));
+
             string marker = "common-log-" + Guid.NewGuid().ToString("N");
             LogHelper.Log().Info(marker);
-
-            string logFile = LogHelper.LogFileName;
-            Assert.False(string.IsNullOrEmpty(logFile));
             using (var reader = new StreamReader(new FileStream(logFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
                 Assert.Contains(marker, reader.ReadToEnd());
@@ -57,7 +68,8 @@ namespace FenroNor.PlantToolsCommon.Tests
         [Fact]
         public void LogHelper_MainModuleGetsItsOwnRepository()
         {
-            string name = "CommonTestsModule" + Guid.NewGuid().ToString("N");
+            // A fixed name: CreateRepository records every module in %TEMP%\PlantToolsLogKeys.bak.
+            string name = "CommonTestsModule";
             Assembly module = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName(name), AssemblyBuilderAccess.Run);
             string marker = Path.Combine(Path.GetTempPath(), name + ".IsMainLogResource");
             try
@@ -97,14 +109,17 @@ namespace FenroNor.PlantToolsCommon.Tests
 
             Assert.False(BaseSettingsRaw.FromXmlFile(file).AutomaticUpdateCheck);
             Assert.True(BaseSettingsRaw.FromXmlFile(file + ".bak").AutomaticUpdateCheck);
-            Assert.Equal(1, BaseSettingsRaw.GetVersion(file));
 
             BaseSettingsRaw.CreateBakFile(file, 1);
             Assert.True(File.Exists(file + ".bak.v1"));
 
-            string newer = WriteFile("newer.xml", "<BaseSettings><SettingsVersion>7</SettingsVersion></BaseSettings>");
-            Assert.Throws<SettingsException>(() => BaseSettingsRaw.GetVersion(newer));
-            Assert.Equal(7, BaseSettingsRaw.GetVersion(newer, allowHigherVersion: true));
+            // The supported version is passed in: SettingsVersion is static and other settings classes change it.
+            string v3 = WriteFile("v3.xml", "<BaseSettings><SettingsVersion>3</SettingsVersion></BaseSettings>");
+            Assert.Equal(3, BaseSettingsRaw.GetVersion(v3, 5));
+            Assert.Throws<SettingsException>(() => BaseSettingsRaw.GetVersion(v3, 2));
+            Assert.Equal(3, BaseSettingsRaw.GetVersion(v3, 2, allowHigherVersion: true));
+            Assert.Equal(2, BaseSettingsRaw.GetVersion(WriteFile("old.xml", "<Settings><Version>2</Version></Settings>"), 5));
+            Assert.Equal(1, BaseSettingsRaw.GetVersion(WriteFile("none.xml", "<Settings/>"), 5));
             Assert.Throws<SettingsException>(() => BaseSettingsRaw.FromXmlFile(Path.Combine(_dir, "missing.xml")));
         }
 
@@ -158,6 +173,181 @@ namespace FenroNor.PlantToolsCommon.Tests
 
             settings.ConnectionSettings.Password = "secret";
             Assert.Throws<SettingsException>(() => settings.Save(file));
+        }
+
+        [Fact]
+        public void LanguageManager_UpdateLanguageAnnouncesTheCurrentLanguage()
+        {
+            var seen = new System.Collections.Generic.List<LanguageCultureEventArgs>();
+            EventHandler<LanguageCultureEventArgs> handler = (s, e) => seen.Add(e);
+            PlantToolResources.PlantToolResources.PlantToolsLanguageChanging += handler;
+            PlantToolResources.PlantToolResources.PlantToolsLanguageChanged += handler;
+            try
+            {
+                LanguageManager.Instance.UpdateLanguage(true);
+            }
+            finally
+            {
+                PlantToolResources.PlantToolResources.PlantToolsLanguageChanging -= handler;
+                PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= handler;
+            }
+            Language current = LanguageManager.Instance.CurrentLanguage;
+            Assert.Contains(seen, e => e.IsChanging && e.Language == current && e.IsSettingsChange);
+            Assert.Contains(seen, e => !e.IsChanging && e.Language == current && e.IsSettingsChange);
+
+            Assert.Equal("407", LanguageHelper.GetLanguageCultureId(Language.DE));
+            Assert.Equal(Language.DE, LanguageHelper.GetLanguage(int.Parse(LanguageHelper.GetLanguageCultureId(Language.DE), NumberStyles.HexNumber)));
+            Assert.Equal(Language.EN, LanguageHelper.GetLanguage(9999));
+            Assert.Equal(FenroNor.PlantToolResources.Resources.PlantToolsResources.Language_German,
+                new LanguageConverter(typeof(Language)).ConvertToString(Language.DE));
+        }
+
+        [Fact]
+        public void AutoCADVersionsAndMostRecentlyUsedProjects()
+        {
+            Assert.Equal(AutoCADVersion.v2024, AutoCADVersionHelper.GetVersionFromMajor(new Version(24, 3, 1)));
+            Assert.Equal(AutoCADVersion.v2023, AutoCADVersionHelper.GetAutoCADVersionFromString("Plant 3D 2023"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => AutoCADVersionHelper.GetAutoCADVersionFromString("Plant 3D"));
+
+            string app = "CommonTests_" + Guid.NewGuid().ToString("N");
+            string project = WriteFile("Project.xml", "<Project/>");
+            try
+            {
+                MruProjectUtil.SaveMostRecentlyUsedProjects(app, AutoCADVersion.v2024, new StringCollection { project + "?Pump", project });
+                StringCollection mru = MruProjectUtil.MostRecentlyUsedProjects(app, AutoCADVersion.v2024);
+                Assert.Equal(2, mru.Count);
+
+                MruProjectUtil.MostRecentlyUsedProjectSplit(mru[0], out string path, out string name);
+                Assert.Equal(project, path);
+                Assert.Equal("Pump", name);
+                MruProjectUtil.MostRecentlyUsedProjectSplit(mru[1], out path, out name);
+                Assert.Equal(new DirectoryInfo(_dir).Name, name);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.RegKeyHKCUuRelativeDefault + app, false);
+            }
+        }
+
+        [Fact]
+        public void StringUtils_ComparesNaturallyAndConvertsInches()
+        {
+            Assert.True(StringUtils.NaturalCompare("P-2", "P-10") < 0);
+            Assert.True(StringUtils.NaturalCompare("2\" pipe", "1 1/2\" pipe") > 0);
+            Assert.Equal(1.5.ToString("00000000.00000000"), StringUtils.InchToDecimal("1 1/2\""));
+            Assert.True(StringUtils.CompareStrings("Pump", "PUMP"));
+            Assert.False(StringUtils.CompareStrings("Pump", "PUMP", StringComparison.Ordinal));
+            Assert.True(StringUtils.StringToBool(" TRUE "));
+            Assert.True(StringUtils.StringToBool("yes", true));
+            Assert.False(StringUtils.StringToBool("yes"));
+            Assert.Equal(StringUtils.SHA256Hash("a"), StringUtils.SHA256Hash("a"));
+            Assert.NotEqual(StringUtils.SHA256Hash("a"), StringUtils.SHA256Hash("b"));
+        }
+
+        [Fact]
+        public void FileUtils_RotatesSaveCopiesAndPathHelperComparesFiles()
+        {
+            string file = WriteFile("copy_" + Guid.NewGuid().ToString("N") + ".xml", "one");
+            string rotated = Path.Combine(Path.GetTempPath(), Path.GetFileName(file) + ".ba0");
+            try
+            {
+                Assert.Equal(file + ".bak", FileUtils.MakeSaveCopy(file));
+                File.WriteAllText(file, "two");
+                FileUtils.MakeSaveCopy(file);
+                Assert.Equal("two", File.ReadAllText(file + ".bak"));
+                Assert.Equal("one" + Environment.NewLine, File.ReadAllText(rotated));
+
+                Assert.Equal(1, PathHelper.CompareFiles(file, file + ".bak"));
+                Assert.Equal(0, PathHelper.CompareFiles(file, rotated));
+                Assert.Equal(-1, PathHelper.CompareFiles(file, Path.Combine(_dir, "missing")));
+                Assert.Single(PathUtils.FilterFiles(_dir, "bak"));
+                Assert.False(FileUtils.IsFileInUse(file));
+            }
+            finally
+            {
+                File.Delete(rotated);
+            }
+        }
+
+        [Fact]
+        public void Collections_SerializeAndKeepSeveralValuesPerKey()
+        {
+            var dict = new SerializableDictionary<string, int> { { "seats", 5 }, { "borrowed", 2 } };
+            var serializer = new XmlSerializer(typeof(SerializableDictionary<string, int>));
+            var writer = new StringWriter();
+            serializer.Serialize(writer, dict);
+            var back = (SerializableDictionary<string, int>)serializer.Deserialize(new StringReader(writer.ToString()));
+            Assert.Equal(dict, back);
+
+            var multi = new MultiValueDictionary<string, string>();
+            multi.Add("pump", "P-101");
+            multi.Add("pump", "P-102");
+            Assert.True(multi.ContainsValue("pump", "P-102"));
+            multi.Remove("pump", "P-101");
+            Assert.Equal(new[] { "P-102" }, multi.GetValues("pump", true));
+            Assert.Empty(multi.GetValues("valve", true));
+        }
+
+        [Fact]
+        public void ColorProcessing_ConvertsBetweenAcadColorsAndRgb()
+        {
+            string red = ColorProcessing.ConvertRgbToAcCmColor(ColorProcessing.AcadColors[0]);
+            Assert.True(ColorProcessing.ConvertAcCmColorToRgb(long.Parse(red), out _, out _, out _, out short index));
+            Assert.Equal(1, index);
+
+            var custom = System.Drawing.Color.FromArgb(1, 2, 3);
+            Assert.True(ColorProcessing.ConvertAcCmColorToRgb(long.Parse(ColorProcessing.ConvertRgbToAcCmColor(custom)), out var rgb, out _, out _, out index));
+            Assert.Equal(-1, index);
+            Assert.Equal(custom.ToArgb(), rgb.ToArgb());
+
+            Assert.True(ColorProcessing.ConvertAcCmColorToRgb(ColorProcessing.AcCmColorByLayerIndex, out _, out _, out bool byLayer, out _));
+            Assert.True(byLayer);
+        }
+
+        [Fact]
+        public void Mailer_SendsTheMailThroughTheGivenSmtpServer()
+        {
+            // A minimal SMTP server on this machine that accepts one mail and records what it got.
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var received = new System.Text.StringBuilder();
+            var server = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                using (var stream = client.GetStream())
+                using (var reader = new StreamReader(stream))
+                using (var writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    writer.WriteLine("220 test");
+                    for (string line; (line = reader.ReadLine()) != null;)
+                    {
+                        received.AppendLine(line);
+                        if (line.StartsWith("DATA")) { writer.WriteLine("354 go on"); continue; }
+                        if (line == ".") { writer.WriteLine("250 queued"); continue; }
+                        if (line.StartsWith("QUIT")) { writer.WriteLine("221 bye"); break; }
+                        if (line.StartsWith("EHLO") || line.StartsWith("HELO") || line.StartsWith("MAIL") || line.StartsWith("RCPT")) writer.WriteLine("250 ok");
+                    }
+                }
+            });
+
+            try
+            {
+                var mailer = new Mailer("tools@plant.example", "user", "pw", "127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+                mailer.AddContact("jane@plant.example");
+                mailer.AddContact("joe@plant.example");
+                mailer.Send("Licence report", "See attachment", WriteFile("report.txt", "seats: 5"));
+                Assert.True(server.Wait(10000));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+
+            string mail = received.ToString();
+            Assert.Contains("RCPT TO:<jane@plant.example>", mail);
+            Assert.Contains("RCPT TO:<joe@plant.example>", mail);
+            Assert.Contains("Subject: Licence report", mail);
+            Assert.Contains("report.txt", mail);
         }
 
         [Fact]

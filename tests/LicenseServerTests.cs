@@ -1,7 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using FenroNor.Swp;
 using welriria.LicenseServer;
 using Xunit;
@@ -18,7 +26,7 @@ namespace PlantTools.Tests {
             p.GetLicense(client.Address, client, version, "user", "machine", out seat);
 
         // a seat last confirmed longer ago than ClientLicense.ExpirationTimeout
-        static void Age(ClientLicense seat) =>
+        internal static void Age(ClientLicense seat) =>
             typeof(ClientLicense).GetField("_lastConfirmationUtc", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(seat, DateTime.UtcNow - ClientLicense.ExpirationTimeout - TimeSpan.FromSeconds(1));
 
@@ -76,6 +84,218 @@ namespace PlantTools.Tests {
             Assert.True(p.IsValidBorrowLicense(borrowed.LicenseSN.ToLower()));
             Assert.Equal(StatusCode.NoLocksAvailable, Get(p, A, "1.0", out _));
             Assert.Equal(StatusCode.NoLocksAvailable, p.BorrowLicense("1.0", "m2", "u2", out _));
+        }
+    }
+
+
+    /// <summary>The seat table as the service drives it; its licence file is a temp file.</summary>
+    public class LicenseServerDispatcherTests : IDisposable {
+        static readonly IPEndPoint A = new IPEndPoint(IPAddress.Parse("10.0.0.1"), 50001);
+        readonly string _file = Path.GetTempFileName();
+        readonly NetworkLicenseHandler _handler;
+        readonly LicenseDispatcher _dispatcher;
+
+        public LicenseServerDispatcherTests() {
+            // the handler as its constructor leaves it, on a temp file instead of the shared-documents one
+            DateTime today = DateTime.Now.Date;
+            _handler = (NetworkLicenseHandler)FormatterServices.GetUninitializedObject(typeof(NetworkLicenseHandler));
+            Set("_networkLicenseFileName", _file);
+            Set("_networkLicenseDataLocker", new object());
+            Set("_networkLicenseData", new MasterNetworkLicenseData { Products = new List<ProductData> {
+                new ProductData { ProductName = "Rent", Count = 2, RentalStartDate = today.AddDays(-60), RentalEndDate = today.AddDays(-1) },
+                new ProductData { ProductName = "Own", Count = 1 } } });
+            _dispatcher = new LicenseDispatcher(_handler);
+            _dispatcher.LicenseUpdate(_handler.NetworkLicensedProducts, _handler.BorrowedLicenses);
+        }
+
+        void Set(string field, object value) =>
+            typeof(NetworkLicenseHandler).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_handler, value);
+
+        public void Dispose() {
+            _dispatcher.Close();
+            File.Delete(_file);
+        }
+
+        [Fact]
+        public void RentalOverUnknownProductAndBorrowing() {
+            Assert.Equal(StatusCode.PRODUCT_RENTAL_EXPIRED, _dispatcher.GetLicense(A, "Rent", "1.0", "u", "m", out var response, out var seat, PLSRequestVersion.V2));
+            Assert.Equal(seat.License, response);
+            Assert.Equal(DateTime.Now.Date.AddDays(-1), seat.RentalEndDate);
+            Assert.Equal(StatusCode.NETWORK_PRODUCT_NOT_LICENSED, _dispatcher.GetLicense(A, "Other", "1.0", "u", "m", out _, out _, PLSRequestVersion.V2));
+            Assert.Equal(StatusCode.NETWORK_NO_LICENSE_TO_BORROW, _dispatcher.BorrowLicense(A, "Rent", "m", "u", "1.0", out _));
+            Assert.Equal(StatusCode.NETWORK_LICENSE_GRANTED, _dispatcher.BorrowLicense(A, "Own", "m", "u", "1.0", out var borrowed));
+            Assert.Equal(borrowed.LicenseSN, MasterNetworkLicenseData.LoadFromFile(_file).BorrowedLicenses.Single().LicenseSN);
+            Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_UPDATED, _dispatcher.ConfirmBorrowedLicense(A, "Own", "m", "u", borrowed.LicenseSN));
+            Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_UPDATED, _dispatcher.ReturnBorrowedLicense(A, "Own", "m", "u", borrowed.LicenseSN));
+            Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_NOT_FOUND, _dispatcher.ConfirmBorrowedLicense(A, "Own", "m", "u", borrowed.LicenseSN));
+        }
+
+        [Fact]
+        public void ConfirmRegrantsALostSeatAndTheSweepDropsExpiredSeatsAndLoans() {
+            Assert.Equal(StatusCode.NETWORK_NEW_LICENSE_GRANTED, _dispatcher.ConfirmLicense(A, "Own", "lost-seat", "1.0", "u", "m", out _, out var seat, PLSRequestVersion.V2));
+            Assert.Equal(StatusCode.NETWORK_CLIENT_ALREADY_HAS_LICENSE, _dispatcher.ConfirmLicense(A, "Own", seat.License, "1.0", "u", "m", out _, out _, PLSRequestVersion.V2));
+            DateTime today = DateTime.Now.Date;
+            _handler.AddBorrowedLicense(new BorrowedLicense("Own", "OLD-LOAN", "m", "u", today.AddMonths(-6).AddDays(-1), today.AddDays(-1), "1.0", null));
+            LicenseServerSeatRuleTests.Age(seat);
+            // the 5 s sweep, run now
+            typeof(LicenseDispatcher).GetMethod("OnLicenseCheckTimer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_dispatcher, new object[] { null });
+            Assert.Equal(0, _dispatcher.GetProductsLicensesInfo().Single(p => p.ApplicationName == "Own").AcquiredLicensesCount);
+            Assert.Empty(_handler.BorrowedLicenses);
+            Assert.DoesNotContain("OLD-LOAN", File.ReadAllText(_file));
+        }
+    }
+
+    /// <summary>
+    /// The licence service started as a user starts it (mono-service, its own working folder that
+    /// it shares with the manager's settings file) and stopped the same way (kill of the lock pid).
+    /// Port 19801 is fixed in the code: the test classes that use it share one collection.
+    /// </summary>
+    public sealed class LicenseServiceProcess : IDisposable {
+        public const string Url = "http://127.0.0.1:19801/NetworkLicense/";
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "wls-" + Guid.NewGuid().ToString("N"));
+        public string LicenseFile => Path.Combine(Dir, "welriria", "welririaLicenseManager", "license.lic");
+        readonly string _lock;
+        readonly Process _process;
+        readonly StringBuilder _output = new StringBuilder();
+
+        public LicenseServiceProcess() {
+            // a service of an earlier test class may still be ending
+            for (int i = 0; ; i++) {
+                try {
+                    Send("GetServiceHostName");
+                } catch (WebException) {
+                    break;
+                }
+                if (i == 20)
+                    throw new InvalidOperationException("Port 19801 is already taken by another licence service.");
+                Thread.Sleep(500);
+            }
+            // the service and what it loads, in the folder it also works in (mono-service's application base is its working folder)
+            Directory.CreateDirectory(Dir);
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(new Uri(typeof(ServiceCore).Assembly.CodeBase).LocalPath)))
+                if (new[] { ".dll", ".exe", ".config", ".xml" }.Contains(Path.GetExtension(file)))
+                    File.Copy(file, Path.Combine(Dir, Path.GetFileName(file)));
+            // the activation server on this machine, on a port nobody listens on: it refuses
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string config = Path.Combine(Dir, "welririaLicenseServer.exe.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "<value>http://[^<]*</value>", $"<value>http://127.0.0.1:{port}/Activation/</value>"));
+            // the manager's settings file, beside the licence file
+            new NetworkLicensesSettings { FileName = Path.Combine(Dir, "welriria", "welririaLicenseManager", "welririaLicenseManager.xml") }.Save();
+
+            // mono-service in the foreground (as --no-daemon), so its output can be shown when it fails
+            _lock = Path.Combine(Dir, "wls.lock");
+            string monoService = Path.Combine(Path.GetDirectoryName(typeof(object).Assembly.Location), "mono-service.exe");
+            _process = Process.Start(new ProcessStartInfo("mono", $"\"{monoService}\" -l:\"{_lock}\" -d:\"{Dir}\" \"{Path.Combine(Dir, "welririaLicenseServer.exe")}\"") {
+                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            _process.OutputDataReceived += (s, e) => _output.AppendLine(e.Data);
+            _process.ErrorDataReceived += (s, e) => _output.AppendLine(e.Data);
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+            for (int i = 0; i < 60; i++) {
+                try {
+                    if (Send("GetServiceHostName").Code == 200)
+                        return;
+                } catch (WebException) { }
+                Thread.Sleep(500);
+            }
+            Dispose();
+            throw new Exception("The licence service did not answer on port 19801: " + _output);
+        }
+
+        /// <summary>A request with only the RequestType header (also one the server does not know).</summary>
+        public static (int Code, string Body) Send(string requestType) {
+            var request = (HttpWebRequest)WebRequest.Create(Url);
+            request.Headers.Add("RequestType", requestType);
+            return Answer(request);
+        }
+
+        /// <summary>A request as the 009 clients send it (HttpRequestHelper), headers given as name, value, ...</summary>
+        public static (int Code, string Body) Send(PLSRequest request, params string[] headers) {
+            var values = new Dictionary<string, string>();
+            for (int i = 0; i < headers.Length; i += 2)
+                values.Add(headers[i], headers[i + 1]);
+            return Answer(HttpRequestHelper.PrepareHttpRequest(Url, request, values));
+        }
+
+        static (int Code, string Body) Answer(HttpWebRequest request) {
+            request.Timeout = 60000;
+            HttpWebResponse response;
+            try {
+                response = (HttpWebResponse)request.GetResponse();
+            } catch (WebException ex) when (ex.Response != null) {
+                response = (HttpWebResponse)ex.Response;
+            }
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                return ((int)response.StatusCode, reader.ReadToEnd());
+        }
+
+        public void Dispose() {
+            // stopped as a user stops it: kill <pid in the lock file> (SIGTERM, then OnStop)
+            if (File.Exists(_lock))
+                Process.Start("kill", File.ReadAllText(_lock).Trim()).WaitForExit();
+            if (_process != null && !_process.WaitForExit(15000))
+                _process.Kill();
+            try {
+                Directory.Delete(Dir, true);
+            } catch (IOException) { }
+        }
+    }
+
+    /// <summary>The test classes that run a licence service on port 19801, one after the other.</summary>
+    [CollectionDefinition("LicenseServerPort19801")]
+    public class LicenseServerPort19801 { }
+
+    /// <summary>Each request type sent over HTTP to the running service, whose master licence was never activated.</summary>
+    [Collection("LicenseServerPort19801")]
+    public class LicenseServerServiceTests : IClassFixture<LicenseServiceProcess> {
+        readonly LicenseServiceProcess _service;
+
+        public LicenseServerServiceTests(LicenseServiceProcess service) {
+            _service = service;
+        }
+
+        static (int Code, string Body) Send(PLSRequest request, params string[] headers) => LicenseServiceProcess.Send(request, headers);
+
+        [Fact]
+        public void StatusHostNameAndLicenceFromTheManager() {
+            Assert.Equal(Dns.GetHostName(), new GetServiceHostNamePLSResponse(Send(new GetServiceHostNamePLSRequest()).Body).HostName);
+            // the manager's (not activated) master licence is merged and saved
+            var fromManager = new MasterNetworkLicenseData { SerialNumber = "12345-67890-123456-1" };
+            Assert.Equal(200, Send(new LicenseChangedNotificationPLSRequest(fromManager)).Code);
+            Assert.Equal("12345-67890-123456-1", MasterNetworkLicenseData.LoadFromFile(_service.LicenseFile).SerialNumber);
+            var status = Send(new GetProductsLicensesStatusPLSRequest(), "RequestVersion", "2");
+            Assert.Equal(200, status.Code);
+            var parsed = new GetProductsLicensesStatusPLSResponse(status.Body);
+            Assert.Equal("12345-67890-123456-1", parsed.MasterNetworkLicese);
+            Assert.Equal(StatusCode.NotActivated, parsed.MasterNetworkLiceseStatus);
+            Assert.Empty(parsed.ProductsLicensesInfo);
+        }
+
+        [Fact]
+        public void WithoutAnActivatedMasterLicenceSeatsAndBorrowingAreRefused() {
+            string[] client = { "CurrentVersion", "1.0", "RequestVersion", "2", "UserName", "u", "MachineName", "m" };
+            Assert.Equal(238, Send(new GetLicensePLSRequest("P"), client).Code);
+            Assert.Equal(230, Send(new ConfirmLicensePLSRequest("P", Guid.NewGuid().ToString()), client).Code);
+            Assert.Equal(200, Send(new ReleaseLicensePLSRequest("P", Guid.NewGuid().ToString())).Code);
+            Assert.Equal(238, Send(new BorrowLicensePLSRequest("P", "u", "m"), "CurrentVersion", "1.0").Code);
+            Assert.Equal(238, Send(new ReturnBorrowedLicensePLSRequest("P", "SN", "m", "u")).Code);
+            Assert.Equal(238, Send(new ConfirmBorrowedLicensePLSRequest("P", "SN", "m", "u")).Code);
+        }
+
+        [Fact]
+        public void OnlineLicenceCheckAndUnknownRequest() {
+            var due = Send(new GetProductsLicensesUpdateCheckPLSRequest(false, PLSRequestVersion.V3));
+            Assert.Equal(200, due.Code);
+            Assert.False(new GetProductsLicensesUpdateCheckPLSResponse(due.Body).RunLicenseUpdateNow);
+            // the check itself: a master licence that was never activated is not updated
+            var now = Send(new UpdateProductsLicensesNowPLSRequest());
+            Assert.Equal(200, now.Code);
+            Assert.False(new UpdateProductsLicensesNowPLSResponse(now.Body).IsUpdated);
+            Assert.Equal(400, LicenseServiceProcess.Send("NoSuchRequest").Code);
         }
     }
 }

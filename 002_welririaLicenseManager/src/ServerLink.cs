@@ -69,7 +69,7 @@ namespace welriria.LicenseManager
         {
             // Every operation refuses to start unless the status is Connected, throwing with the
             // localized "service unreachable" text. The status is read before the lock is taken.
-            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.Connected)
+            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.ServerLocated)
                 throw new Exception(PlantToolsResources.LicensesServiceUnreachable);
 
             // SingleOperationLocker serializes licence operations, so only one communicator works
@@ -97,7 +97,7 @@ namespace welriria.LicenseManager
 
         internal void Export(string exportPath, ConnectionSettings connectionSettings)
         {
-            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.Connected)
+            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.ServerLocated)
                 throw new Exception(PlantToolsResources.LicensesServiceUnreachable);
 
             lock (ServerConnectivity.SingleOperationLocker)
@@ -116,14 +116,14 @@ namespace welriria.LicenseManager
 
         internal void GenerateOfflineActivationFile(string serialNumber, string filePath, string envelopeId)
         {
-            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.Connected)
+            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.ServerLocated)
                 throw new Exception(PlantToolsResources.LicensesServiceUnreachable);
             lock (ServerConnectivity.SingleOperationLocker)
             {
                 var licenseFileName = NetworkLicensesSettings.NetworkLicensesLicenseFileName;
                 // The offline communicators are built without connection settings, unlike import,
                 // export and activate.
-                var licenseBuilder = new MasterNetworkLicensePTSCommunicator(ServerConnectivity.welririaServerUrl, licenseFileName);
+                var licenseBuilder = new MasterNetworkLicensePTSCommunicator(ServerConnectivity.welririaServerUrl, licenseFileName, null);
 
                 // Generating the file sends no change notification and does no refresh.
                 licenseBuilder.GenerateOfflineActivationFile(serialNumber, filePath, envelopeId);
@@ -132,12 +132,12 @@ namespace welriria.LicenseManager
 
         internal void ImportOfflineActivationFile(string filePath, string expectedEnvelopeId)
         {
-            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.Connected)
+            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.ServerLocated)
                 throw new Exception(PlantToolsResources.LicensesServiceUnreachable);
             lock (ServerConnectivity.SingleOperationLocker)
             {
                 var licenseFileName = NetworkLicensesSettings.NetworkLicensesLicenseFileName;
-                var licenseBuilder = new MasterNetworkLicensePTSCommunicator(ServerConnectivity.welririaServerUrl, licenseFileName);
+                var licenseBuilder = new MasterNetworkLicensePTSCommunicator(ServerConnectivity.welririaServerUrl, licenseFileName, null);
 
                 // The envelope id is passed on so the file can be matched to the one generated
                 // earlier.
@@ -149,7 +149,7 @@ namespace welriria.LicenseManager
 
         internal void Activate(string serialNumber, ConnectionSettings connectionSettings)
         {
-            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.Connected)
+            if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.ServerLocated)
                 throw new Exception(PlantToolsResources.LicensesServiceUnreachable);
             lock (ServerConnectivity.SingleOperationLocker)
             {

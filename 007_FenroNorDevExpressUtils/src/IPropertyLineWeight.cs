@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using AcPlantCommon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing;

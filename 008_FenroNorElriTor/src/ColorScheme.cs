@@ -34,5 +34,10 @@ namespace FenroNor.ElriTor
         /// DevExpress default dark
         /// </summary>
         DevExpressDark = 5,
+
+        /// <summary>
+        /// High contrast (three-frame toggle switch image with an all-off state)
+        /// </summary>
+        HighContrast = 6,
     }
 }

@@ -26,7 +26,6 @@ namespace FenroNor.Swp
         private readonly Version _currentVersion;
         private readonly ConnectionSettings _connSettings;
         private Operation _operation;
-        private StatusCode _state = StatusCode.None;
         private CheckUpdateServerResponse _checkUpdateResponse;
         private DownloadServerResponse _downloadResponse;
         private SwpException _error;
@@ -50,15 +49,10 @@ namespace FenroNor.Swp
             IsPluginUpdater = isPluginUpdater;
         }
 
-        public StatusCode State
-        {
-            get { return _state; }
-            set
-            {
-                _state = value;
-                StateChangedEvent?.Invoke();
-            }
-        }
+        /// <summary>
+        /// Setting it from outside (UpdateForm marks a disabled licence) raises no event.
+        /// </summary>
+        public StatusCode State { get; set; }
 
         public bool IsPluginUpdater { get; private set; }
 
@@ -86,12 +80,12 @@ namespace FenroNor.Swp
             {
                 _operation = null;
                 _checkUpdateResponse = e.ServerResponse as CheckUpdateServerResponse;
-                State = StatusCode.CheckUpdateCompleted;
+                ChangeState(StatusCode.CheckUpdateCompleted);
             };
             operation.OperationFailed += OnOperationFailed;
             operation.OperationCanceled += OnOperationCanceled;
             _operation = operation;
-            State = StatusCode.CheckUpdateStarted;
+            ChangeState(StatusCode.CheckUpdateStarted);
             operation.Start(new CheckUpdateServerRequest(_serialNumber, _productName, _currentVersion));
         }
 
@@ -111,18 +105,18 @@ namespace FenroNor.Swp
             operation.OperationProgressEvent += (sender, e) =>
             {
                 DownloadProgressInfo = e.ProgressInfo;
-                State = StatusCode.DownloadStarted;
+                ChangeState(StatusCode.DownloadStarted);
             };
             operation.OperationCompleted += (sender, e) =>
             {
                 _operation = null;
                 _downloadResponse = e.ServerResponse as DownloadServerResponse;
-                State = StatusCode.DownloadCompleted;
+                ChangeState(StatusCode.DownloadCompleted);
             };
             operation.OperationFailed += OnOperationFailed;
             operation.OperationCanceled += OnOperationCanceled;
             _operation = operation;
-            State = StatusCode.DownloadStarted;
+            ChangeState(StatusCode.DownloadStarted);
             operation.Start(new DownloadServerRequest(_serialNumber, _productName, _currentVersion, _checkUpdateResponse.NewVersion));
         }
 
@@ -187,18 +181,24 @@ namespace FenroNor.Swp
             return string.Format(formatWithCode, _error.SwpExceptionCode);
         }
 
+        private void ChangeState(StatusCode state)
+        {
+            State = state;
+            StateChangedEvent?.Invoke();
+        }
+
         private void OnOperationFailed(object sender, OperationFailedEventArgs e)
         {
             _operation = null;
             _error = e.Exception;
             Log.Error("[UpdateManager] - operation failed", e.Exception);
-            State = sender is DownloadOperation ? StatusCode.DownloadFailed : StatusCode.CheckUpdateFailed;
+            ChangeState(sender is DownloadOperation ? StatusCode.DownloadFailed : StatusCode.CheckUpdateFailed);
         }
 
         private void OnOperationCanceled(object sender, EventArgs e)
         {
             _operation = null;
-            State = StatusCode.None;
+            ChangeState(StatusCode.None);
         }
     }
 }

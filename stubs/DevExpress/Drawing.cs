@@ -90,6 +90,12 @@ namespace DevExpress.XtraEditors.ViewInfo
         }
     }
 
+    /// <summary>Layout of a popup container editor: its text and drop button.</summary>
+    public class PopupContainerEditViewInfo : ButtonEditViewInfo
+    {
+        public PopupContainerEditViewInfo(RepositoryItem item) : base(item) { }
+    }
+
     /// <summary>The parts of a check box or toggle switch: glyph, caption and their rectangles.</summary>
     public class CheckObjectInfoArgs : ObjectInfoArgs
     {
@@ -129,6 +135,8 @@ namespace DevExpress.XtraEditors.ViewInfo
             int thumb = switchWidth / 2;
             info.GlyphRect = info.IsOn ? new Rectangle(info.SwitchRect.Right - thumb, rect.Top, thumb, rect.Height) : new Rectangle(info.SwitchRect.Left, rect.Top, thumb, rect.Height);
             info.CaptionRect = centered ? Rectangle.Empty : new Rectangle(info.SwitchRect.Right + 4, rect.Top, Math.Max(0, rect.Right - info.SwitchRect.Right - 4), rect.Height);
+            var toggle = Item as RepositoryItemToggleSwitch;
+            info.Caption = toggle == null || !toggle.ShowText ? null : info.IsOn ? toggle.OnText : toggle.OffText;
             info.Bounds = rect;
         }
     }

@@ -63,7 +63,6 @@ namespace DevExpress.LookAndFeel
             get { return UseDefaultLookAndFeel && this != Default ? Default.ActiveLookAndFeel : this; }
         }
         public string ActiveSkinName { get { return ActiveLookAndFeel.SkinName; } }
-        public LookAndFeelStyle ActiveStyle { get { return ActiveLookAndFeel.Style; } }
 
         public event EventHandler StyleChanged;
 
@@ -75,7 +74,6 @@ namespace DevExpress.LookAndFeel
             OnStyleChanged();
         }
         public void SetSkinStyle(string skinName, string paletteName) { SetSkinStyle(skinName); }
-        public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
         public void Assign(UserLookAndFeel source)
         {
             if (source == null) return;

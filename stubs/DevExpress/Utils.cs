@@ -36,9 +36,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>Colours and font of an element. When it belongs to a control, colours and font go to that control.</summary>
@@ -65,7 +63,6 @@ namespace DevExpress.Utils
                 }
             }
         }
-        public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
         public Color ForeColor
         {
@@ -306,19 +303,15 @@ namespace DevExpress.Utils
     public class ToolTipControllerShowEventArgs : EventArgs
     {
         public Control SelectedControl { get; set; }
-        public object SelectedObject { get; set; }
         public string ToolTip { get; set; }
         public string Title { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
-        public ToolTipIconType IconType { get; set; }
         public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextDefault { get; set; }
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
-        public int AutoHide { get; set; }
         public bool Show { get; set; } = true;
     }
 
@@ -358,18 +351,15 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
-        public bool CloseOnClick { get; set; }
         public int InitialDelay { get { return _tip.InitialDelay; } set { _tip.InitialDelay = value; } }
         public int ReshowDelay { get { return _tip.ReshowDelay; } set { _tip.ReshowDelay = value; } }
         public int AutoPopDelay { get { return _tip.AutoPopDelay; } set { _tip.AutoPopDelay = value; } }
         public ToolTipAnchor ToolTipAnchor { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
 
         public event HyperlinkClickEventHandler HyperlinkClick;
         public event ToolTipControllerCalcSizeEventHandler CalcSize;
-        public event EventHandler BeforeShow;
 
         public void SetToolTip(Control control, string text)
         {
@@ -382,7 +372,11 @@ namespace DevExpress.Utils
         public void SetSuperTip(Control control, SuperToolTip superTip)
         {
             if (control == null) return;
-            if (!_superTips.ContainsKey(control)) control.Click += OnControlClick;
+            if (!_superTips.ContainsKey(control))
+            {
+                control.Click += OnControlClick;
+                control.MouseEnter += OnControlMouseEnter;
+            }
             _superTips[control] = superTip;
             _tip.SetToolTip(control, superTip?.ToPlainText() ?? string.Empty);
         }
@@ -428,6 +422,14 @@ namespace DevExpress.Utils
             if (owner != null) _tip.Hide(owner);
         }
 
+        /// <summary>Lines added to a SuperToolTip after it was set show too.</summary>
+        private void OnControlMouseEnter(object sender, EventArgs e)
+        {
+            var control = sender as Control;
+            var tip = GetSuperTip(control);
+            if (tip != null) _tip.SetToolTip(control, tip.ToPlainText());
+        }
+
         private void OnControlClick(object sender, EventArgs e)
         {
             var control = sender as Control;
@@ -439,7 +441,11 @@ namespace DevExpress.Utils
         {
             if (disposing)
             {
-                foreach (var control in _superTips.Keys) control.Click -= OnControlClick;
+                foreach (var control in _superTips.Keys)
+                {
+                    control.Click -= OnControlClick;
+                    control.MouseEnter -= OnControlMouseEnter;
+                }
                 _superTips.Clear();
                 _tip.Dispose();
             }

@@ -199,7 +199,6 @@ namespace DevExpress.XtraBars
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
         public bool DrawSizeGrip { get; set; }
-        public bool MultiLine { get; set; }
     }
 
     /// <summary>A toolbar: its links in order, shown as a ToolStrip in the dock control of its DockStyle.</summary>
@@ -325,7 +324,6 @@ namespace DevExpress.XtraBars
         public bool ShowScreenTipsInMenus { get; set; }
         public int MaxItemId { get; set; }
         public Bar StatusBar { get; set; }
-        public Bar MainMenu { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public BarManagerOptionsLayout OptionsLayout { get; } = new BarManagerOptionsLayout();
 

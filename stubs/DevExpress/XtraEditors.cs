@@ -91,7 +91,6 @@ namespace DevExpress.XtraEditors
         public FormIconOptions IconOptions { get; }
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowFormSkin { get; set; } = true;
 
         protected virtual FormPainter CreateFormBorderPainter()
         {
@@ -123,14 +122,7 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
     }
 
     /// <summary>The image of a label or button.</summary>
@@ -149,7 +141,6 @@ namespace DevExpress.XtraEditors
         public ContentAlignment Alignment { get; set; } = ContentAlignment.MiddleCenter;
         public ImageAlignToText Location { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; } = 4;
 
         /// <summary>The image to draw: Image, else ImageIndex in the image list.</summary>
         internal Image Resolve()
@@ -191,7 +182,6 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get { return _tips.ToolTip; } set { _tips.ToolTip = value; } }
         public SuperToolTip SuperTip { get { return _tips.SuperTip; } set { _tips.SuperTip = value; } }
         public ToolTipController ToolTipController { get { return _tips.Controller; } set { _tips.Controller = value; } }
-        public bool ShowLineShadow { get; set; }
         public int IndentBetweenImageAndText { get; set; } = 4;
 
         public event HyperlinkClickEventHandler HyperlinkClick;
@@ -380,10 +370,6 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get { return _tips.SuperTip; } set { _tips.SuperTip = value; } }
         public ToolTipController ToolTipController { get { return _tips.Controller; } set { _tips.Controller = value; } }
         public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); } }
-        public bool AllowHtmlDraw { get; set; }
-        public DefaultBoolean AllowGlyphSkinning { get; set; }
-        public BorderStyles ButtonStyle { get; set; }
-        public PaintStyles PaintStyle { get; set; }
         public new ImageAlignToText ImageAlign
         {
             get { return ImageOptions.Location; }
@@ -407,8 +393,6 @@ namespace DevExpress.XtraEditors
             }
         }
     }
-
-    public enum PaintStyles { Default, Light }
 
     /// <summary>
     /// A CheckBox. Boxes of one parent whose Properties.RadioGroupIndex is the same (not -1)
@@ -608,7 +592,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!editorButton.Visible) continue;
                 var image = editorButton.Image;
-                var button = new Button()
+                var button = new EditorButtonControl()
                 {
                     Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right,
                     Width = editorButton.Width > 0 ? editorButton.Width : 20,
@@ -624,6 +608,31 @@ namespace DevExpress.XtraEditors
                 button.Click += (s, e) => PerformClick((EditorButton)((Control)s).Tag);
                 _buttons.Add(button);
                 Controls.Add(button);
+                button.BringToFront();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The WinForms button that shows an editor button inside a text or combo box. It draws its own
+    /// face: Mono's Button draws no text when the box is lower than its font plus margins (16 px in a TextBox).
+    /// </summary>
+    internal class EditorButtonControl : Button
+    {
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var rect = ClientRectangle;
+            e.Graphics.Clear(SystemColors.Control);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+            if (Image != null)
+            {
+                var size = Image.Size;
+                e.Graphics.DrawImage(Image, rect.X + (rect.Width - size.Width) / 2, rect.Y + (rect.Height - size.Height) / 2, size.Width, size.Height);
+            }
+            else
+            {
+                TextRenderer.DrawText(e.Graphics, Text, Font, rect, Enabled ? SystemColors.ControlText : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
             }
         }
     }
@@ -708,9 +717,7 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; }
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool ShowCaption { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public string ToolTip { get { return _tips.ToolTip; } set { _tips.ToolTip = value; } }
         public SuperToolTip SuperTip { get { return _tips.SuperTip; } set { _tips.SuperTip = value; } }
@@ -789,7 +796,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton editorButton in _properties.Buttons)
             {
                 if (!editorButton.Visible || editorButton.Kind == ButtonPredefines.Combo || editorButton.Kind == ButtonPredefines.DropDown) continue;
-                var button = new Button()
+                var button = new EditorButtonControl()
                 {
                     Width = editorButton.Width > 0 ? editorButton.Width : 20,
                     Text = editorButton.Image == null ? editorButton.DisplayText : string.Empty,
@@ -804,6 +811,7 @@ namespace DevExpress.XtraEditors
                 button.Click += (s, e) => PerformClick((EditorButton)((Control)s).Tag);
                 _buttons.Add(button);
                 Controls.Add(button);
+                button.BringToFront();
             }
             LayoutButtons();
         }
@@ -967,8 +975,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A drop-down list over Properties.DataSource (a list); EditValue is the selected entry
-    /// (or its ValueMember). Opening the list raises Properties.Popup, with this edit as the
+    /// A drop-down list over Properties.DataSource (a list); EditValue is the selected entry. Opening the list raises Properties.Popup, with this edit as the
     /// IPopupControl whose PopupWindow sets the list width.
     /// </summary>
     public class LookUpEdit : ComboBox, BaseControl, IPopupControl
@@ -994,30 +1001,23 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        /// <summary>The selected entry of the list.</summary>
         public object EditValue
         {
-            get { return SelectedValue ?? SelectedItem; }
-            set
-            {
-                if (value == null) { SelectedIndex = -1; return; }
-                if (!string.IsNullOrEmpty(_properties.ValueMember)) SelectedValue = value;
-                else SelectedIndex = Items.IndexOf(value);
-            }
+            get { return SelectedItem; }
+            set { SelectedIndex = value == null ? -1 : Items.IndexOf(value); }
         }
 
+        /// <summary>Lists the entries of Properties.DataSource.</summary>
         private void Reload()
         {
-            DataSource = null;
-            if (_properties.DataSource == null) return;
-            if (!string.IsNullOrEmpty(_properties.DisplayMember)) DisplayMember = _properties.DisplayMember;
-            if (!string.IsNullOrEmpty(_properties.ValueMember)) ValueMember = _properties.ValueMember;
-            if (_properties.DataSource is IList || _properties.DataSource is IListSource) DataSource = _properties.DataSource;
-            else if (_properties.DataSource is IEnumerable items)
+            BeginUpdate();
+            Items.Clear();
+            if (_properties.DataSource is IEnumerable entries)
             {
-                var list = new ArrayList();
-                foreach (var item in items) list.Add(item);
-                DataSource = list;
+                foreach (var entry in entries) Items.Add(entry);
             }
+            EndUpdate();
             MaxDropDownItems = Math.Max(1, _properties.DropDownRows);
         }
 
@@ -1070,7 +1070,6 @@ namespace DevExpress.XtraEditors
             get { return Value; }
             set { Position = Convert.ToInt32(value ?? 0); }
         }
-        public void Increment() { PerformStep(); }
     }
 
     /// <summary>A TrackBar with an EditValue (the value).</summary>
@@ -1083,6 +1082,12 @@ namespace DevExpress.XtraEditors
         {
             _tips = new ControlTips(this);
             _properties.Attach(this);
+            // Subscribed rather than overriding OnValueChanged: Mono's TrackBar raises ValueChanged without calling it.
+            ValueChanged += (sender, e) =>
+            {
+                _properties.RaiseEditValueChanged(this, e);
+                EditValueChanged?.Invoke(this, e);
+            };
         }
 
         public RepositoryItemTrackBar Properties { get { return _properties; } }
@@ -1095,12 +1100,6 @@ namespace DevExpress.XtraEditors
         {
             get { return Value; }
             set { Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value ?? 0))); }
-        }
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            _properties.RaiseEditValueChanged(this, e);
-            EditValueChanged?.Invoke(this, e);
         }
     }
 }

@@ -115,9 +115,22 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : CollectionBase
     {
+        private EditorButton _default;
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { return List.Add(button); }
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) List.Add(b); }
+        /// <summary>Adds the buttons; the editor's own default button, if still the only one, gives way to them.</summary>
+        public void AddRange(EditorButton[] buttons)
+        {
+            if (_default != null && List.Count == 1 && List[0] == _default) List.Clear();
+            _default = null;
+            foreach (var b in buttons) List.Add(b);
+        }
+        internal void AddDefault(EditorButton button)
+        {
+            List.Clear();
+            List.Add(button);
+            _default = button;
+        }
         public int IndexOf(EditorButton button) { return List.IndexOf(button); }
         public void Insert(int index, EditorButton button) { List.Insert(index, button); }
         public void Remove(EditorButton button) { List.Remove(button); }
@@ -194,14 +207,6 @@ namespace DevExpress.XtraEditors.Controls
         public new ImageComboBoxItem this[int index] { get { return (ImageComboBoxItem)base[index]; } }
         public void Add(string description, object value, int imageIndex) { Add(new ImageComboBoxItem(description, value, imageIndex)); }
         public void AddRange(ImageComboBoxItem[] items) { base.AddRange(items); }
-        public ImageComboBoxItem GetItem(object value)
-        {
-            foreach (ImageComboBoxItem item in List)
-            {
-                if (Equals(item.Value, value)) return item;
-            }
-            return null;
-        }
     }
 }
 
@@ -231,11 +236,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             base.SetError(control, text ?? string.Empty);
             if (string.IsNullOrEmpty(text) || errorType == ErrorType.None) _errors.Remove(control);
             else _errors[control] = errorType;
-        }
-
-        public ErrorType GetErrorType(Control control)
-        {
-            return _errors.TryGetValue(control, out var type) ? type : ErrorType.None;
         }
 
         public void ClearErrors()
@@ -271,8 +271,6 @@ namespace DevExpress.XtraEditors.Repository
         public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", string.Empty); } }
         public AppearanceObject Appearance { get; private set; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool AllowFocused { get; set; } = true;
         public bool AutoHeight { get; set; } = true;
@@ -338,7 +336,6 @@ namespace DevExpress.XtraEditors.Repository
         public void Set(string name, object value) { _values[name] = value; }
         public object Get(string name) { return _values.TryGetValue(name, out var v) ? v : null; }
         public Type MaskManagerType { get { return Get("MaskManagerType") as Type; } }
-        public string MaskExpression { get { return Get("mask") as string; } set { Set("mask", value); } }
         /// <summary>True for the numeric mask.</summary>
         internal bool IsNumeric { get { return MaskManagerType == typeof(DevExpress.Data.Mask.NumericMaskManager); } }
         internal bool AllowNull
@@ -369,11 +366,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseMaskAsDisplayFormat { get; set; }
         public string NullText { get; set; } = string.Empty;
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
         public FormatInfo EditFormat { get; } = new FormatInfo();
-        public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public HorzAlignment TextAlignment { get; set; }
 
         public bool UseSystemPasswordChar
         {
@@ -420,7 +414,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { Buttons.AddDefault(new EditorButton()); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public BorderStyles ButtonsStyle { get; set; }
         internal override DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo CreateDefaultViewInfo() { return new DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo(this); }
@@ -462,8 +456,6 @@ namespace DevExpress.XtraEditors.Repository
             set { _wordWrap = value; if (OwnerEdit is TextBox box) box.WordWrap = value; }
         }
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -475,7 +467,6 @@ namespace DevExpress.XtraEditors.Repository
         public virtual HorzAlignment GlyphAlignment { get; set; }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public bool AllowGrayed { get; set; }
         /// <summary>Check edits of one parent with the same index (not -1) are exclusive, like radio buttons.</summary>
         public int RadioGroupIndex { get; set; } = -1;
         public string Caption
@@ -523,7 +514,6 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public DefaultBoolean ShowEditMenuItem { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public HorzAlignment PictureAlignment { get; set; }
         public Color NullText { get; set; }
     }
 
@@ -538,8 +528,6 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; } = 7;
         public PopupWidthMode PopupWidthMode { get; set; }
         public bool UseDropDownRowsAsMaxCount { get; set; }
-        public string DisplayMember { get; set; } = string.Empty;
-        public string ValueMember { get; set; } = string.Empty;
         public event EventHandler Popup;
         public event ClosedEventHandler Closed;
         internal event EventHandler DataSourceChanged;
@@ -549,15 +537,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
-        public RepositoryItemLookUpEdit() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
-        public bool ShowHeader { get; set; }
-        public bool ShowFooter { get; set; }
+        public RepositoryItemLookUpEdit() { Buttons.AddDefault(new EditorButton(ButtonPredefines.Combo)); }
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         private ComboBoxItemCollection _items;
-        public RepositoryItemComboBox() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public RepositoryItemComboBox() { Buttons.AddDefault(new EditorButton(ButtonPredefines.Combo)); }
         public ComboBoxItemCollection Items { get { return _items ?? (_items = CreateItemCollection()); } }
         protected virtual ComboBoxItemCollection CreateItemCollection() { return new ComboBoxItemCollection(); }
         public int DropDownRows { get; set; } = 7;
@@ -590,7 +576,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMRUEdit : RepositoryItemComboBox
     {
         public int MaxItemCount { get; set; } = 10;
-        public bool AllowRemoveMRUItems { get; set; } = true;
     }
 
     public class RepositoryItemProgressBar : RepositoryItem
@@ -602,7 +587,6 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get { return _max; } set { _max = value; if (OwnerEdit is ProgressBar bar) bar.Maximum = value; } }
         public int Step { get { return _step; } set { _step = value; if (OwnerEdit is ProgressBar bar) bar.Step = value; } }
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
@@ -618,9 +602,9 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get { return _min; } set { _min = value; if (OwnerEdit is TrackBar bar) bar.Minimum = value; } }
         public int Maximum { get { return _max; } set { _max = value; if (OwnerEdit is TrackBar bar) bar.Maximum = value; } }
         public TickStyle TickStyle { get { return _tickStyle; } set { _tickStyle = value; if (OwnerEdit is TrackBar bar) bar.TickStyle = value; } }
-        public int TickFrequency { get; set; } = 1;
-        public bool ShowLabels { get; set; }
-        public bool AutoSize { get; set; }
+        private bool _autoSize = true;
+        /// <summary>False lets the bar take any height.</summary>
+        public bool AutoSize { get { return _autoSize; } set { _autoSize = value; if (OwnerEdit is TrackBar bar) bar.AutoSize = value; } }
         public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
     }
 
@@ -629,6 +613,5 @@ namespace DevExpress.XtraEditors.Repository
         public Control PopupControl { get; set; }
         public bool PopupSizeable { get; set; } = true;
         public bool ShowPopupCloseButton { get; set; } = true;
-        public bool CloseOnOuterMouseClick { get; set; } = true;
     }
 }

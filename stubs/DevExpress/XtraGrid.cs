@@ -57,7 +57,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView DefaultView { get { return _mainView; } }
 
         /// <summary>The rows' source. Setting the same list again shows its current content.</summary>
         public new object DataSource
@@ -295,7 +294,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ColumnAutoWidth { get; set; } = true;
     }
 
     public class GridOptionsBehavior
@@ -342,7 +340,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsBehavior OptionsBehavior { get; }
         public string GroupPanelText { get; set; }
         public int RowCount { get { return _grid?.Rows.Count ?? 0; } }
-        public string FindFilterText { get { return _findText; } }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
 
@@ -369,13 +366,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return _grid != null && rowHandle >= 0 && rowHandle < _grid.Rows.Count ? _grid.Rows[rowHandle].DataBoundItem : null;
         }
 
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
-
-        public object GetRowCellValue(int rowHandle, string fieldName)
-        {
-            var column = Columns[fieldName]?.Column;
-            return _grid != null && column != null && rowHandle >= 0 && rowHandle < _grid.Rows.Count ? _grid.Rows[rowHandle].Cells[column.Index].Value : null;
-        }
 
         public void MoveLast()
         {
@@ -389,7 +379,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public void MoveFirst() { FocusedRowHandle = 0; }
 
         /// <summary>Makes one column per field of the data source.</summary>
         public void PopulateColumns()
@@ -500,7 +489,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public int RowHandle { get; internal set; } = -1;
         public bool InRow { get; internal set; }
-        public bool InRowCell { get { return InRow && Column != null; } }
         public bool InColumn { get; internal set; }
         public GridColumn Column { get; internal set; }
     }

@@ -42,13 +42,6 @@ namespace DevExpress.XtraSplashScreen
             else _description.Text = description;
         }
 
-        public void SetWaitFormCaption(string caption)
-        {
-            if (_form == null) return;
-            if (_form.InvokeRequired) _form.BeginInvoke((Action)(() => _form.Text = caption));
-            else _form.Text = caption;
-        }
-
         private void ShowWaitFormCore(Form owner)
         {
             if (IsSplashFormVisible) return;

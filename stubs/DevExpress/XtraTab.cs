@@ -23,7 +23,6 @@ namespace DevExpress.XtraTab
     {
         public XtraTabPage() { Appearance = new AppearanceObject(this); UseVisualStyleBackColor = true; }
         public AppearanceObject Appearance { get; }
-        public bool PageVisible { get; set; } = true;
         public string Tooltip { get { return ToolTipText; } set { ToolTipText = value; } }
     }
 
@@ -41,12 +40,6 @@ namespace DevExpress.XtraTab
         {
             get { return SelectedTab as XtraTabPage; }
             set { SelectedTab = value; }
-        }
-
-        public int SelectedTabPageIndex
-        {
-            get { return SelectedIndex; }
-            set { SelectedIndex = value; }
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)

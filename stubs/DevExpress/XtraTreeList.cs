@@ -27,14 +27,11 @@ namespace DevExpress.XtraTreeList
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
     }
 
     public class TreeListOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool MultiSelect { get; set; }
     }
 
@@ -44,17 +41,12 @@ namespace DevExpress.XtraTreeList
         public NodeCheckBoxStyle RootCheckBoxStyle { get; set; }
         public DefaultBoolean ShowBandsMode { get; set; }
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public DefaultBoolean ShowTreeLines { get; set; }
-        public bool ShowCheckBoxes { get; set; }
     }
 
     public class TreeListOptionsMenu
     {
         public bool ShowExpandCollapseItems { get; set; } = true;
-        public bool EnableColumnMenu { get; set; } = true;
     }
 
     public class TreeListOptionsBehavior
@@ -66,7 +58,6 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsFind
     {
         public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
     }
 
     /// <summary>The appearances of a tree's parts.</summary>
@@ -79,8 +70,6 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
     }
 
     public class GetSelectImageEventArgs : EventArgs
@@ -168,7 +157,6 @@ namespace DevExpress.XtraTreeList
         }
         public TreeListNode Node { get; }
         public TreeListColumn Column { get; }
-        public object CellValue { get { return Node.GetValue(Column); } }
         public string CellText { get; set; }
     }
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
@@ -345,14 +333,6 @@ namespace DevExpress.XtraTreeList
             _view.BringToFront();
         }
 
-        public void HideFindPanel()
-        {
-            if (_findPanel == null) return;
-            Controls.Remove(_findPanel);
-            _findPanel.Dispose();
-            _findPanel = null;
-        }
-
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
@@ -401,17 +381,7 @@ namespace DevExpress.XtraTreeList
         }
         public void BeginInit() { BeginUpdate(); }
         public void EndInit() { EndUpdate(); }
-        public void BeginUnboundLoad() { BeginUpdate(); }
-        public void EndUnboundLoad() { EndUpdate(); }
 
-        /// <summary>Appends a root node with these cell values (in column order).</summary>
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
-        {
-            var nodes = parentNode == null ? Nodes : parentNode.Nodes;
-            return nodes.Add(nodeData as object[] ?? new object[] { nodeData });
-        }
-
-        public void ClearNodes() { Nodes.Clear(); }
 
         public void ExpandAll()
         {
@@ -481,7 +451,6 @@ namespace DevExpress.XtraTreeList
 
         public void InvalidateCell(TreeListNode node, TreeListColumn column) { InvalidateNode(node); }
 
-        public void RefreshDataSource() { RefreshView(); }
 
         public TreeListHitInfo CalcHitInfo(Point pt)
         {
@@ -935,7 +904,6 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSort { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool FixedWidth { get; set; }
     }
 
     /// <summary>A column: which value of the nodes it shows (FieldName or its index), with caption and width.</summary>
@@ -1030,13 +998,6 @@ namespace DevExpress.XtraTreeList.Columns
         {
             var column = new TreeListColumn();
             List.Add(column);
-            return column;
-        }
-        public TreeListColumn AddField(string fieldName)
-        {
-            var column = new TreeListColumn() { FieldName = fieldName, Caption = fieldName };
-            List.Add(column);
-            column.Visible = true;
             return column;
         }
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) List.Add(c); }
@@ -1136,6 +1097,8 @@ namespace DevExpress.XtraTreeList.Nodes
         {
             int index = IndexOf(columnId);
             if (index < 0) throw new ArgumentException("No such column: " + columnId, nameof(columnId));
+            // Setting the value a cell already has changes nothing and redraws nothing.
+            if (_values.TryGetValue(index, out var old) && Equals(old, value)) return;
             _values[index] = value;
             TreeList?.OnNodeValueChanged(this);
         }
@@ -1197,8 +1160,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; }
         public int Count { get { return _nodes.Count; } }
         public TreeListNode this[int index] { get { return _nodes[index]; } }
-        public TreeListNode FirstNode { get { return _nodes.Count > 0 ? _nodes[0] : null; } }
-        public TreeListNode LastNode { get { return _nodes.Count > 0 ? _nodes[_nodes.Count - 1] : null; } }
 
         /// <summary>Adds a node with these cell values (in column order).</summary>
         public TreeListNode Add(object[] values)
@@ -1279,7 +1240,16 @@ namespace DevExpress.XtraTreeList.ViewInfo
     {
         private readonly TreeList _tree;
         internal ViewRects(TreeList tree) { _tree = tree; }
-        public Rectangle Client { get { return _tree.View.Bounds; } }
+        /// <summary>The area inside the tree's border, without scroll bars: header and rows.</summary>
+        public Rectangle Client
+        {
+            get
+            {
+                var view = _tree.View;
+                int top = _tree.Header.Visible ? Math.Min(_tree.Header.Top, view.Top) : view.Top;
+                return new Rectangle(view.Left, top, view.ClientSize.Width, view.Top + view.ClientSize.Height - top);
+            }
+        }
         public Rectangle ColumnPanel { get { return _tree.Header.Visible ? _tree.Header.Bounds : Rectangle.Empty; } }
         public int ColumnTotalWidth { get { return _tree.TotalColumnWidth; } }
     }

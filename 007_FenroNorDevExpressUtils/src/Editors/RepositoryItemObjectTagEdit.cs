@@ -1,4 +1,4 @@
-using FenroNor.BelvoViaCommon;
+using FenroNor.ElriTor;
 using FenroNor.PlantToolResources.Resources;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

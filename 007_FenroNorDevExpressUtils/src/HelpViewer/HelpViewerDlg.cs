@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using FenroNor.BelvoViaCommon;
+using FenroNor.ElriTor;
 using FenroNor.PlantToolsAllModule;
 using FenroNor.PlantToolsCommon;
 using FenroNor.PlantToolResources;

@@ -14,7 +14,7 @@ namespace FenroNor.PlantToolsCommon.Tests
     /// check boxes and editors.
     /// </summary>
     [Collection("WinForms")]
-    public class CommonFormsTests
+    public class CommonTestsForms
     {
         private static T Field<T>(object owner, string name)
         {
@@ -275,6 +275,17 @@ namespace FenroNor.PlantToolsCommon.Tests
                 Assert.False(a.Checked || b.Checked || root.Checked);
                 Assert.Throws<ArgumentException>(() => tree.SetNodeCheckState(new TreeNode("x"), true, false));
             }
+        }
+
+        [Fact]
+        public void AsyncOperationUtils_GivesAThreadWithoutContextAWindowsFormsContext()
+        {
+            System.ComponentModel.AsyncOperation operation = null;
+            var thread = new System.Threading.Thread(() => operation = AsyncOperationUtils.CreateOperation("state"));
+            thread.Start();
+            thread.Join();
+            Assert.Equal("state", operation.UserSuppliedState);
+            Assert.IsType<WindowsFormsSynchronizationContext>(operation.SynchronizationContext);
         }
 
         [Fact]

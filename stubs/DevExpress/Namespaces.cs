@@ -1,2 +1,0 @@
-// Stand-in for DevExpress WinForms: placeholder.
-namespace DevExpress.XtraEditors { }
