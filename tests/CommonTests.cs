@@ -154,8 +154,11 @@ namespace FenroNor.PlantToolsCommon.Tests
             Assert.Equal(8080, conn.ProxyServerPort);
             Assert.False(conn.HasChanges());
 
-            // StringCopy, like string.Copy, refuses null, so unset strings cannot be cloned.
-            Assert.Throws<ArgumentNullException>(() => new ConnectionSettings().Clone());
+            // Reverting without a save copy goes back to fresh settings, whose strings are null.
+            conn.SaveCopy = null;
+            conn.RevertChanges();
+            Assert.Null(conn.ProxyServerName);
+            Assert.Null(conn.Clone().UserName);
         }
 
         [Fact]

@@ -49,7 +49,12 @@ namespace PlantTools.Tests {
                     catch (InvalidOperationException) { form.DialogResult = DialogResult.Abort; }
                 }));
             }
-            EventHandler hook = (s, e) => Answer((GenericDialogForm)s);
+            // dialogs of other test classes running meanwhile go on to the hook that was set before
+            EventHandler previous = GenericDialog.OnGenericDialogFormShown;
+            EventHandler hook = (s, e) => {
+                if (DialogIds.Contains(((GenericDialogForm)s).DialogID)) Answer((GenericDialogForm)s);
+                else previous?.Invoke(s, e);
+            };
             var timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) => {
                 try { foreach (var f in Application.OpenForms.OfType<GenericDialogForm>().Where(f => f.Visible).ToList()) Answer(f); }
@@ -59,7 +64,7 @@ namespace PlantTools.Tests {
             timer.Start();
             try { act(); } finally {
                 timer.Dispose();
-                if (GenericDialog.OnGenericDialogFormShown == hook) GenericDialog.OnGenericDialogFormShown = null;
+                if (GenericDialog.OnGenericDialogFormShown == hook) GenericDialog.OnGenericDialogFormShown = previous;
             }
             return shown;
         }

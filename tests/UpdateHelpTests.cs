@@ -49,17 +49,26 @@ namespace PlantTools.Tests {
             return port;
         }
 
-        /// <summary>Serves folder on 127.0.0.1; returns the server process and its base URL.</summary>
+        /// <summary>
+        /// Serves folder with python3 -m http.server on 127.0.0.1; returns the process and the base URL.
+        /// The server runs under sh, which stops it when its stdin closes: in Stop, or when the test
+        /// process dies.
+        /// </summary>
         static Process Serve(string folder, out string url) {
             int port = FreePort();
-            var p = Process.Start(new ProcessStartInfo("python3", $"-m http.server {port} --bind 127.0.0.1 --directory \"{folder}\"") {
-                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            var p = Process.Start(new ProcessStartInfo("sh", $"-c 'python3 -m http.server {port} --bind 127.0.0.1 --directory \"$0\" & read x; kill $!' \"{folder}\"") {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
             url = $"http://127.0.0.1:{port}/";
             for (var sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 10000; Thread.Sleep(50)) {
                 try { using (new TcpClient("127.0.0.1", port)) return p; } catch (SocketException) { }
             }
-            p.Kill();
+            Stop(p);
             throw new TimeoutException("http.server did not start");
+        }
+
+        static void Stop(Process server) {
+            server.StandardInput.Close();
+            server.WaitForExit(5000);
         }
 
         /// <summary>An Uninstall entry for the module and its UpdateServerUrl setting.</summary>
@@ -95,7 +104,8 @@ namespace PlantTools.Tests {
 
         /// <summary>
         /// Runs check() while a timer drives the open forms every 100 ms: each GenericDialog is closed
-        /// (its texts recorded), then tick() runs. After 30 s every form left open is closed.
+        /// (its texts recorded), then tick() runs. After 30 s every form left open is closed. What may
+        /// open a modal dialog is posted, so the timer keeps ticking inside that dialog.
         /// </summary>
         static void Drive(Action check, Action tick, List<string> dialogs) {
             Exception failure = null;
@@ -113,7 +123,7 @@ namespace PlantTools.Tests {
                 } catch (Exception ex) {
                     failure = failure ?? ex;
                     foreach (var f in Mine<GenericDialogForm>()) f.DialogResult = DialogResult.Abort;
-                    foreach (var f in Mine<ModuleVersionToUpdateDlg>()) f.Close();
+                    foreach (var f in Mine<ModuleVersionToUpdateDlg>().Where(seen.Add)) f.BeginInvoke((Action)f.Close);
                 }
             };
             timer.Start();
@@ -169,7 +179,8 @@ namespace PlantTools.Tests {
                         clicked = true;
                     } else if (!pressed && batch.CurrentStatusMode == ModuleVersionInfo.StatusMode.Final) {
                         pressed = true;
-                        All(dlg).OfType<SimpleButton>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                        var ok = All(dlg).OfType<SimpleButton>().Single(b => b.DialogResult == DialogResult.OK);
+                        dlg.BeginInvoke((Action)ok.PerformClick);
                     }
                 }, dialogs);
 
@@ -190,7 +201,7 @@ namespace PlantTools.Tests {
                 Assert.Equal($"args: {Process.GetCurrentProcess().Id} UPDATE_INSTALLER_LAUNCH_KEY", lines[0]);
                 Assert.Contains($"module: PlantBatch = {batch.DestinationFile}", lines);
             } finally {
-                server.Kill();
+                Stop(server);
                 Uninstall_("PlantBatch", "PlantLink");
                 using (var k = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", true))
                     k?.DeleteValue(downloadsId, false);
@@ -211,8 +222,9 @@ namespace PlantTools.Tests {
                 File.Delete(UpdateInstallerModules.FilePath);
                 AllowCheckInDebugBuild();
                 var dialogs = new List<string>();
+                var closed = new HashSet<Form>();
                 Action tick = () => {
-                    foreach (var f in Mine<ModuleVersionToUpdateDlg>()) f.Close();
+                    foreach (var f in Mine<ModuleVersionToUpdateDlg>().Where(closed.Add)) f.BeginInvoke((Action)f.Close);
                 };
                 // A manual check warns and lists the module; the automatic check of the same launch does not warn again.
                 Drive(() => ModuleVersion.CheckInstalledModules(true), tick, dialogs);
@@ -259,7 +271,7 @@ namespace PlantTools.Tests {
                 Assert.True(info.IsNewer);      // above the released 1.0.0, but reported as a developer build
                 Assert.Equal(string.Format(PlantToolsResources.ModuleVersion_Status_Developer, "1.0.9995"), info.StatusInfo);
             } finally {
-                server.Kill();
+                Stop(server);
                 Uninstall_("UpdateHelpTestsModule");
                 Directory.Delete(site, true);
             }
