@@ -111,7 +111,7 @@ namespace FenroNor.PlantToolsCommon
 
         public void Validate()
         {
-            if (_proxySettingsType != ProxySettingsType.IE)
+            if (_proxySettingsType != ProxySettingsType.None)
             {
                 if (_proxySettingsType == ProxySettingsType.Custom)
                 {

@@ -85,7 +85,7 @@ namespace FenroNor.Swp
 
       // SystemDefault leaves the proxy untouched. Any other type keeps the request's default proxy
       // unless it is a specific proxy, and then replaces its credentials.
-      if (connSettings != null && connSettings.ProxySettingsType != ProxySettingsType.IE)
+      if (connSettings != null && connSettings.ProxySettingsType != ProxySettingsType.None)
       {
         IWebProxy newProxy = webRequest.Proxy;
         if (connSettings.ProxySettingsType == ProxySettingsType.Custom)
