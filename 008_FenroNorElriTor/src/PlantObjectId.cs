@@ -24,11 +24,6 @@ namespace FenroNor.ElriTor
             get { return m_rowId; }
         }
 
-        public PlantObjectType ObjectType
-        {
-            get { return m_objectType; }
-        }
-
         public bool IsNull
         {
             get { return this == Null; }

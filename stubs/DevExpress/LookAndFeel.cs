@@ -12,7 +12,6 @@ namespace DevExpress.LookAndFeel
         public SkinEventArgs(string skinName) { SkinName = skinName; }
         public string SkinName { get; }
     }
-    public delegate void SkinEventHandler(object sender, SkinEventArgs e);
 
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
 

@@ -20,7 +20,6 @@ namespace DevExpress.Utils
     public enum ToolTipAnchor { Default, Cursor, Object }
     public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, Fixed }
     public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
     /// <summary>Text layout settings of an appearance; they only style.</summary>
     public class TextOptions

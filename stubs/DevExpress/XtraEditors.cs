@@ -483,7 +483,6 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get { return Modified; } set { Modified = value; } }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         /// <summary>The value edited: what was set, or the typed text (a number under a numeric mask).</summary>
         public object EditValue
@@ -492,9 +491,6 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(_editValue, value)) return;
-                var changing = new ChangingEventArgs(_editValue, value);
-                EditValueChanging?.Invoke(this, changing);
-                if (changing.Cancel) return;
                 _editValue = value;
                 _settingValue = true;
                 try { Text = FormatValue(value); }

@@ -157,14 +157,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     /// <summary>An entry of an ImageComboBoxEdit: the shown text, the value and an image index.</summary>
     public class ImageComboBoxItem
     {
@@ -287,7 +279,6 @@ namespace DevExpress.XtraEditors.Repository
             set { _readOnly = value; OnReadOnlyChanged(); }
         }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         /// <summary>Raised when the editor of this item is clicked (in a cell: when the cell's editor opens on a click).</summary>
         public event EventHandler Click;
 
