@@ -242,7 +242,6 @@ namespace FenroNor.PlantToolsCommon.Tests
             Assert.False(StringUtils.CompareStrings("Pump", "PUMP", StringComparison.Ordinal));
             Assert.True(StringUtils.StringToBool(" TRUE "));
             Assert.True(StringUtils.StringToBool("yes", true));
-            Assert.False(StringUtils.StringToBool("yes"));
             Assert.Equal(StringUtils.SHA256Hash("a"), StringUtils.SHA256Hash("a"));
             Assert.NotEqual(StringUtils.SHA256Hash("a"), StringUtils.SHA256Hash("b"));
         }

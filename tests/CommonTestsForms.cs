@@ -195,7 +195,7 @@ namespace FenroNor.PlantToolsCommon.Tests
         [Fact]
         public void SignIn_ReturnsTheEnteredCredentialsOnOk()
         {
-            string user = "old", password = "";
+            string user = "old", password = "", shownUser = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -204,15 +204,23 @@ namespace FenroNor.PlantToolsCommon.Tests
                     if (open is SignInForm signIn && signIn.Visible)
                     {
                         timer.Stop();
-                        var boxes = new List<TextBox>();
-                        foreach (Control c in signIn.Controls[0].Controls)
+                        try
                         {
-                            if (c is TextBox box) boxes.Add(box);
+                            var boxes = new List<TextBox>();
+                            foreach (Control c in signIn.Controls[0].Controls)
+                            {
+                                if (c is TextBox box) boxes.Add(box);
+                            }
+                            shownUser = boxes[0].Text;
+                            boxes[0].Text = "jane";
+                            boxes[1].Text = "pw";
+                            ((Button)signIn.AcceptButton).PerformClick();
                         }
-                        Assert.Equal("old", boxes[0].Text);
-                        boxes[0].Text = "jane";
-                        boxes[1].Text = "pw";
-                        ((Button)signIn.AcceptButton).PerformClick();
+                        catch (Exception)
+                        {
+                            // thrown on, it would open Mono's modal exception dialog: close the sign-in form, Do fails
+                            signIn.DialogResult = DialogResult.Abort;
+                        }
                         return;
                     }
                 }
@@ -226,6 +234,7 @@ namespace FenroNor.PlantToolsCommon.Tests
             {
                 timer.Dispose();
             }
+            Assert.Equal("old", shownUser);
             Assert.Equal("jane", user);
             Assert.Equal("pw", password);
         }

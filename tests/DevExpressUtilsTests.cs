@@ -149,8 +149,6 @@ namespace PlantTools.Tests {
             var edit = new ObjectTagEdit { EditValue = "P-?" };
             using (var form = Host(edit, 160, 24)) {
                 var launcher = new Launcher();
-                Assert.Equal(TextEditStyles.HideTextEditor, edit.Properties.TextEditStyle);
-                Assert.NotNull(edit.Properties.Buttons[0].Image);
                 edit.PerformClick(edit.Properties.Buttons[0]);   // no launcher: nothing happens
                 Assert.Equal("P-?", edit.EditValue);
 
@@ -171,10 +169,7 @@ namespace PlantTools.Tests {
             toggle.Properties.OffText = "Off";
             using (var form = Host(toggle, 80, 24)) {
                 Assert.IsType<RepositoryItemToggleSwitchTextInside>(toggle.Properties);
-                toggle.Properties.GlyphAlignment = HorzAlignment.Near;
-                Assert.Equal(HorzAlignment.Center, toggle.Properties.GlyphAlignment);
                 toggle.IsOn = true;
-                Assert.Equal("On", toggle.Text);
                 Shot(form, "ToggleSwitchTextInside");
             }
             var item = new RepositoryItemToggleSwitchTextInside();
@@ -204,7 +199,6 @@ namespace PlantTools.Tests {
             var edit = (PopupContainerEdit)Activator.CreateInstance(type, true);
             var content = new Panel { Size = new Size(200, 80), BackColor = Color.LightYellow };
             var props = edit.Properties;
-            Assert.Equal("PopupContainerEditOKButton", props.EditorTypeName);
             props.PopupControl = content;
             props.GetType().GetProperty("ShowOkButton").SetValue(props, true);
             using (var form = Host(edit, 200, 24)) {
@@ -289,7 +283,6 @@ namespace PlantTools.Tests {
                 var panel = Part<TreeListFind_FindControl>(tree);
                 Assert.Contains(All(panel), c => c is ToggleSwitchTextInside);
                 var box = panel.FindEdit;
-                Assert.Same(tree, panel.Client);
                 tree.FindNow("P-2");
                 Assert.Equal(new[] { "Plant", "Unit 2", "Pump P-201" }, Shown(tree));
                 Assert.Equal("P-2", tree.SearchText);

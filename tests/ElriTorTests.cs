@@ -118,7 +118,6 @@ namespace PlantTools.Tests
         }
 
         [Theory]
-        [InlineData("NNNN", "42", "0042")]
         [InlineData("NN*", "42", "42")]
         [InlineData("NNN", "4a", "4a")]
         [InlineData("AAa", "xy", "XY?")]

@@ -77,7 +77,8 @@ namespace PlantTools.Tests {
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null && DateTime.UtcNow - started < TimeSpan.FromSeconds(20)) return;
                 timer.Dispose();
-                if (form != null) act(form);
+                // an exception here would open Mono's modal exception dialog: close the form, the test's asserts fail
+                if (form != null) try { act(form); } catch (Exception) { form.Close(); }
             };
             timer.Start();
         }
@@ -105,8 +106,13 @@ namespace PlantTools.Tests {
         static MainForm Start() {
             var form = new MainForm();
             form.Show();
-            WaitFor(() => Find<Label>(form, "_connectionLbl").Text.EndsWith(": ServerLocated")
-                && Find<Label>(form, "_hostLbl").Text.Length > "Service host: ".Length);
+            try {
+                WaitFor(() => Find<Label>(form, "_connectionLbl").Text.EndsWith(": ServerLocated")
+                    && Find<Label>(form, "_hostLbl").Text.Length > "Service host: ".Length);
+            } catch {
+                form.Close();   // its link would go on polling into the next tests
+                throw;
+            }
             return form;
         }
 

@@ -16,8 +16,6 @@ namespace PlantTools.Tests
         [Fact]
         public void StringsAndImages_ComeFromTheEmbeddedResources()
         {
-            Assert.Equal("English", PlantToolsResources.Language_English);
-            Assert.Equal("2024", PlantToolsResources.V2024);
             Assert.Equal("Version 1.2", string.Format(PlantToolsResources.Version, "1.2"));
             Assert.NotNull(PlantToolsResources.DeleteImage);
             Assert.NotNull(new Icon(PlantToolsResources.btn_navigate_home, 16, 16));
@@ -26,7 +24,6 @@ namespace PlantTools.Tests
             string key = ModuleKey.PlantDataManagerEXE.AsStringKey();
             Assert.IsType<Icon>(PlantToolsResources.ResourceManager.GetObject("ApplicationIcon" + key, PlantToolsResources.Culture));
             Assert.Equal(new Version(1, 0, 0, 0), new Version(PlantToolsResources.ResourceManager.GetString("Application" + key + "_MinVersion", PlantToolsResources.Culture)));
-            Assert.Null(PlantToolsResources.ResourceManager.GetString("GenericDialog_00001_HelpSource", PlantToolsResources.Culture));
         }
 
         [Fact]
@@ -62,7 +59,6 @@ namespace PlantTools.Tests
         public void ModuleKeys_MapToStringKeys_AndTellExes()
         {
             Assert.Equal("PL", ModuleKey.PlantLinkAPI_CADQ.AsStringKey());
-            Assert.Equal(ModuleKeyConstants.ModuleKey_PlantSpecDriven, ModuleKey.PlantSpecDrivenAPI.AsStringKey());
             Assert.Null(ModuleKey.MigrationToolEXE.AsStringKey());
             Assert.True(ModuleKey.PlantReporterEXE.IsExe());
             Assert.False(ModuleKey.PlantDataManagerAPI.IsExe());

@@ -20,9 +20,20 @@ namespace PlantTools.Tests {
         public void BadPathGivesMinusTwo() => Assert.Equal(-2, Run("bad\0path.exe"));
 
         [Fact]
-        public void RunsInstallUtilOnTheGivenExe() {
-            string exe = Installer.Location;
-            Assert.Equal(0, Run(exe, "/help"));
+        public void InstallingTheLicenseServerReachesItsInstaller() {
+            // As a user runs it: the installer program on the server exe of the build; installutil,
+            // its child, writes to the same output.
+            string dir = Path.GetDirectoryName(new Uri(Installer.CodeBase).LocalPath);
+            var start = new ProcessStartInfo("mono", $"\"{Path.Combine(dir, "welririaServiceInstaller.exe")}\" \"{Path.Combine(dir, "welririaLicenseServer.exe")}\"") {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (Process process = Process.Start(start)) {
+                string output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(120000));
+                Assert.Equal(0, process.ExitCode);
+                Assert.Contains("OnBeforeInstall", output);
+            }
         }
     }
 }

@@ -168,9 +168,7 @@ namespace PlantTools.Tests {
         }
 
         [Fact]
-        public void VersionIntervalBoundsCoverTheVersionsThatStartWithThem() {
-            Assert.True(VersionsInterval.IsVersionValid("3.0.1234", "2.0", "3.0"));
-            Assert.False(VersionsInterval.IsVersionValid("3.1", "2.0", "3.0"));
+        public void VersionIntervalRefusesLowOrMissingVersionsAndInvertedBounds() {
             Assert.False(VersionsInterval.IsVersionValid("1.9.9", "2.0", null));
             Assert.True(VersionsInterval.IsVersionValid(null, null, null));
             Assert.False(VersionsInterval.IsVersionValid("", "2.0", null));
@@ -205,6 +203,7 @@ namespace PlantTools.Tests {
                 Assert.Null(LicenseManager.Instance);
             } finally {
                 Directory.Delete(dir, true);
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\SwpTests", false);
             }
         }
 

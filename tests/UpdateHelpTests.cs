@@ -195,9 +195,11 @@ namespace PlantTools.Tests {
                 // The list handed over and the stand-in installer started with the process id and launch key.
                 Assert.Equal(batch.DestinationFile, UpdateInstallerModules.Load().Modules.Single(m => m.Name == "PlantBatch").FilePath);
                 string record = Path.Combine(lib, "UpdateInstaller.args.txt");
-                for (var sw = Stopwatch.StartNew(); !File.Exists(record) && sw.ElapsedMilliseconds < 20000;) Thread.Sleep(100);
-                Thread.Sleep(300);
-                var lines = File.ReadAllLines(record);
+                // the stand-in writes all its lines at once: wait until the module line is there
+                var lines = new string[0];
+                for (var sw = Stopwatch.StartNew(); !lines.Any(l => l.StartsWith("module:")) && sw.ElapsedMilliseconds < 20000; Thread.Sleep(100)) {
+                    try { if (File.Exists(record)) lines = File.ReadAllLines(record); } catch (IOException) { }
+                }
                 Assert.Equal($"args: {Process.GetCurrentProcess().Id} UPDATE_INSTALLER_LAUNCH_KEY", lines[0]);
                 Assert.Contains($"module: PlantBatch = {batch.DestinationFile}", lines);
             } finally {
