@@ -587,21 +587,10 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton editorButton in Properties.Buttons)
             {
                 if (!editorButton.Visible) continue;
-                var image = editorButton.Image;
-                var button = new EditorButtonControl()
+                var button = new EditorButtonControl(editorButton, PerformClick)
                 {
                     Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right,
-                    Width = editorButton.Width > 0 ? editorButton.Width : 20,
-                    Text = image == null ? editorButton.DisplayText : string.Empty,
-                    Image = image,
-                    Enabled = editorButton.Enabled,
-                    TabStop = false,
-                    Cursor = Cursors.Default,
-                    FlatStyle = FlatStyle.Flat,
-                    Tag = editorButton
                 };
-                button.FlatAppearance.BorderSize = 0;
-                button.Click += (s, e) => PerformClick((EditorButton)((Control)s).Tag);
                 _buttons.Add(button);
                 Controls.Add(button);
                 button.BringToFront();
@@ -615,6 +604,21 @@ namespace DevExpress.XtraEditors
     /// </summary>
     internal class EditorButtonControl : Button
     {
+        /// <summary>The small button shown in an editor for one of its editor buttons; a click goes to <paramref name="click"/>.</summary>
+        internal EditorButtonControl(EditorButton editorButton, Action<EditorButton> click)
+        {
+            Width = editorButton.Width > 0 ? editorButton.Width : 20;
+            Text = editorButton.Image == null ? editorButton.DisplayText : string.Empty;
+            Image = editorButton.Image;
+            Enabled = editorButton.Enabled;
+            TabStop = false;
+            Cursor = Cursors.Default;
+            FlatStyle = FlatStyle.Flat;
+            Tag = editorButton;
+            FlatAppearance.BorderSize = 0;
+            Click += (s, e) => click(editorButton);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             var rect = ClientRectangle;
@@ -792,19 +796,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton editorButton in _properties.Buttons)
             {
                 if (!editorButton.Visible || editorButton.Kind == ButtonPredefines.Combo || editorButton.Kind == ButtonPredefines.DropDown) continue;
-                var button = new EditorButtonControl()
-                {
-                    Width = editorButton.Width > 0 ? editorButton.Width : 20,
-                    Text = editorButton.Image == null ? editorButton.DisplayText : string.Empty,
-                    Image = editorButton.Image,
-                    Enabled = editorButton.Enabled,
-                    TabStop = false,
-                    Cursor = Cursors.Default,
-                    FlatStyle = FlatStyle.Flat,
-                    Tag = editorButton
-                };
-                button.FlatAppearance.BorderSize = 0;
-                button.Click += (s, e) => PerformClick((EditorButton)((Control)s).Tag);
+                var button = new EditorButtonControl(editorButton, PerformClick);
                 _buttons.Add(button);
                 Controls.Add(button);
                 button.BringToFront();
