@@ -14,8 +14,9 @@ using Xunit;
 
 namespace PlantTools.Tests {
     /// <summary>
-    /// The licence manager's main window against the licence service (run by the server tests' fixture); dialogs are answered
-    /// through GenericDialog.OnGenericDialogFormShown, other forms by a timer, nothing stays open.
+    /// The licence manager's main window beside the licence service started as the README says (the server tests' fixture),
+    /// whose start ends at its licence file; dialogs are answered through GenericDialog.OnGenericDialogFormShown, other
+    /// forms by a timer, nothing stays open.
     /// </summary>
     [Collection("LicenseServerPort19801")]
     public class LicenseManagerAppTests : IClassFixture<LicenseServiceProcess> {
@@ -103,12 +104,13 @@ namespace PlantTools.Tests {
             }
         }
 
+        static string Unreachable(string address) => address + ": " + PlantToolsResources.LicensesServiceUnreachable;
+
         static MainForm Start() {
             var form = new MainForm();
             form.Show();
             try {
-                WaitFor(() => Find<Label>(form, "_connectionLbl").Text.EndsWith(": ServerLocated")
-                    && Find<Label>(form, "_hostLbl").Text.Length > "Service host: ".Length);
+                WaitFor(() => Find<Label>(form, "_connectionLbl").Text == Unreachable("127.0.0.1"));
             } catch {
                 form.Close();   // its link would go on polling into the next tests
                 throw;
@@ -117,33 +119,29 @@ namespace PlantTools.Tests {
         }
 
         [Fact]
-        public void MainWindowShowsTheServiceAndEachCommandEndsInItsResultOrRefusal() {
+        public void MainWindowShowsTheServiceUnreachableAndEachCommandEndsInItsRefusal() {
             WithSettings(() => {
                 var form = Start();
                 string temp = Path.Combine(Path.GetTempPath(), "lm_" + Guid.NewGuid().ToString("N"));
                 try {
-                    Assert.Equal("127.0.0.1: ServerLocated", Find<Label>(form, "_connectionLbl").Text);
-                    Assert.EndsWith(": " + StatusCode.NotActivated, Find<Label>(form, "_statusLbl").Text);
                     Assert.Empty(Find<ListView>(form, "_productsListView").Items);
 
                     void Press(string button) => Find<Button>(form, button).PerformClick();
                     var serial = Find<TextBox>(form, "_serialNumberTxtBox");
-                    var cases = new (Action act, int id, string main)[] {
-                        (() => Press("_activateBtn"), 1070, PlantToolsResources.ErrorText),                                  // empty serial number
-                        (() => Press("_requestFileBtn"), 1070, PlantToolsResources.ErrorText),
-                        (() => { serial.Text = "12345-12345-123456-1"; Press("_activateBtn"); }, 1151, PlantToolsResources.Msg_LicenseActivatedFailed),
-                        (() => form.CreateActivationRequestFile(serial.Text, temp + ".req"), 1071, PlantToolsResources.Msg_FailedToGenerateActivationRequestFile),
-                        (() => form.LoadActivationAnswerFile(temp + ".req"), 1072, PlantToolsResources.Msg_FailedToImportActivationFile),
-                        (() => form.ImportLicense(temp + ".lic"), 1152, PlantToolsResources.Msg_FailedToImportLicense),
-                        (() => form.ExportLicense(temp + ".lic"), 1153, PlantToolsResources.Msg_FailedToExportLicense),    // not activated
-                        (() => Press("_checkNowBtn"), 1078, PlantToolsResources.ErrorText),
-                        (() => Press("_resetBtn"), 1075, PlantToolsResources.Msg_NoBorrowedProductLicense),                 // nothing selected
+                    string refusal = PlantToolsResources.LicensesServiceUnreachable;
+                    var cases = new (Action act, int id, string main, string content)[] {
+                        (() => Press("_activateBtn"), 1070, PlantToolsResources.ErrorText, PlantToolsResources.Msg_EmptySerialNumber),
+                        (() => Press("_requestFileBtn"), 1070, PlantToolsResources.ErrorText, PlantToolsResources.Msg_EmptySerialNumber),
+                        (() => { serial.Text = "12345-12345-123456-1"; Press("_activateBtn"); }, 1151, PlantToolsResources.Msg_LicenseActivatedFailed, refusal),
+                        (() => form.CreateActivationRequestFile(serial.Text, temp + ".req"), 1071, PlantToolsResources.Msg_FailedToGenerateActivationRequestFile, refusal),
+                        (() => form.LoadActivationAnswerFile(temp + ".req"), 1072, PlantToolsResources.Msg_FailedToImportActivationFile, refusal),
+                        (() => form.ImportLicense(temp + ".lic"), 1152, PlantToolsResources.Msg_FailedToImportLicense, refusal),
+                        (() => form.ExportLicense(temp + ".lic"), 1153, PlantToolsResources.Msg_FailedToExportLicense, refusal),
+                        (() => Press("_checkNowBtn"), 1078, PlantToolsResources.ErrorText, refusal),
+                        (() => Press("_resetBtn"), 1075, PlantToolsResources.Msg_NoBorrowedProductLicense, PlantToolsResources.Msg_NoBorrowedProductLicense_Content0),  // nothing selected
                     };
-                    foreach (var c in cases) {
-                        var shown = Dialogs(c.act).Single();
-                        Assert.Equal((c.id, c.main), (shown.Id, shown.Main));
-                        if (c.id == 1070) Assert.Equal(PlantToolsResources.Msg_EmptySerialNumber, shown.Content);
-                    }
+                    foreach (var c in cases)
+                        Assert.Equal((c.id, c.main, c.content), Dialogs(c.act).Single());
                     Assert.False(File.Exists(temp + ".lic"));
                 } finally {
                     form.Close();
@@ -160,7 +158,7 @@ namespace PlantTools.Tests {
                     WhenShown<SettingsForm>(f => { Find<TextBox>(f, "_serverAddressTxtBox").Text = "localhost"; Find<Button>(f, "_okBtn").PerformClick(); });
                     Find<Button>(form, "_settingsBtn").PerformClick();
                     Assert.Equal("localhost", NetworkLicensesSettings.FromXmlFile(NetworkLicensesSettings.NetworkLicensesSettingsFileName).ServerAddress);
-                    WaitFor(() => Find<Label>(form, "_connectionLbl").Text == "localhost: ServerLocated");
+                    WaitFor(() => Find<Label>(form, "_connectionLbl").Text == Unreachable("localhost"));
 
                     bool aboutShown = false;
                     WhenShown<AboutBox>(f => { aboutShown = true; f.Close(); });

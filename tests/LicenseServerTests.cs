@@ -88,28 +88,32 @@ namespace PlantTools.Tests {
     }
 
 
-    /// <summary>The seat table as the service drives it; its licence file is a temp file.</summary>
+    /// <summary>The seat table as the service drives it, behind the licence check: the licence data is handed to the handler in memory.</summary>
     public class LicenseServerDispatcherTests : IDisposable {
         static readonly IPEndPoint A = new IPEndPoint(IPAddress.Parse("10.0.0.1"), 50001);
         readonly string _file = Path.GetTempFileName();
         readonly NetworkLicenseHandler _handler;
         readonly LicenseDispatcher _dispatcher;
 
-        public LicenseServerDispatcherTests() {
-            // the handler as its constructor leaves it, on a temp file instead of the shared-documents one
-            DateTime today = DateTime.Now.Date;
-            _handler = (NetworkLicenseHandler)FormatterServices.GetUninitializedObject(typeof(NetworkLicenseHandler));
-            Set("_networkLicenseFileName", _file);
+        /// <summary>The handler as its constructor would leave it with this licence data, on a temp file instead of the shared-documents one.</summary>
+        internal static NetworkLicenseHandler InMemoryHandler(string file, MasterNetworkLicenseData data) {
+            var handler = (NetworkLicenseHandler)FormatterServices.GetUninitializedObject(typeof(NetworkLicenseHandler));
+            void Set(string field, object value) =>
+                typeof(NetworkLicenseHandler).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(handler, value);
+            Set("_networkLicenseFileName", file);
             Set("_networkLicenseDataLocker", new object());
-            Set("_networkLicenseData", new MasterNetworkLicenseData { Products = new List<ProductData> {
+            Set("_networkLicenseData", data);
+            return handler;
+        }
+
+        public LicenseServerDispatcherTests() {
+            DateTime today = DateTime.Now.Date;
+            _handler = InMemoryHandler(_file, new MasterNetworkLicenseData { Products = new List<ProductData> {
                 new ProductData { ProductName = "Rent", Count = 2, RentalStartDate = today.AddDays(-60), RentalEndDate = today.AddDays(-1) },
                 new ProductData { ProductName = "Own", Count = 1 } } });
             _dispatcher = new LicenseDispatcher(_handler);
             _dispatcher.LicenseUpdate(_handler.NetworkLicensedProducts, _handler.BorrowedLicenses);
         }
-
-        void Set(string field, object value) =>
-            typeof(NetworkLicenseHandler).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_handler, value);
 
         public void Dispose() {
             _dispatcher.Close();
@@ -124,7 +128,7 @@ namespace PlantTools.Tests {
             Assert.Equal(StatusCode.NETWORK_PRODUCT_NOT_LICENSED, _dispatcher.GetLicense(A, "Other", "1.0", "u", "m", out _, out _, PLSRequestVersion.V2));
             Assert.Equal(StatusCode.NETWORK_NO_LICENSE_TO_BORROW, _dispatcher.BorrowLicense(A, "Rent", "m", "u", "1.0", out _));
             Assert.Equal(StatusCode.NETWORK_LICENSE_GRANTED, _dispatcher.BorrowLicense(A, "Own", "m", "u", "1.0", out var borrowed));
-            Assert.Equal(borrowed.LicenseSN, MasterNetworkLicenseData.LoadFromFile(_file).BorrowedLicenses.Single().LicenseSN);
+            Assert.Equal(borrowed.LicenseSN, _handler.BorrowedLicenses.Single().LicenseSN);
             Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_UPDATED, _dispatcher.ConfirmBorrowedLicense(A, "Own", "m", "u", borrowed.LicenseSN));
             Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_UPDATED, _dispatcher.ReturnBorrowedLicense(A, "Own", "m", "u", borrowed.LicenseSN));
             Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_NOT_FOUND, _dispatcher.ConfirmBorrowedLicense(A, "Own", "m", "u", borrowed.LicenseSN));
@@ -141,17 +145,15 @@ namespace PlantTools.Tests {
             typeof(LicenseDispatcher).GetMethod("OnLicenseCheckTimer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_dispatcher, new object[] { null });
             Assert.Equal(0, _dispatcher.GetProductsLicensesInfo().Single(p => p.ApplicationName == "Own").AcquiredLicensesCount);
             Assert.Empty(_handler.BorrowedLicenses);
-            Assert.DoesNotContain("OLD-LOAN", File.ReadAllText(_file));
         }
     }
 
     /// <summary>
-    /// The licence service started as a user starts it (mono-service, its own working folder that
-    /// it shares with the manager's settings file) and stopped the same way (kill of the lock pid).
-    /// Port 19801 is fixed in the code: the test classes that use it share one collection.
+    /// The licence service started as a user starts it (mono-service, its own working folder that it shares with the
+    /// manager's settings file) and stopped the same way (kill of the lock pid). Its start ends at its licence file,
+    /// which the placeholder file keys cannot write: the fixture waits for that end in its log.
     /// </summary>
     public sealed class LicenseServiceProcess : IDisposable {
-        public const string Url = "http://127.0.0.1:19801/NetworkLicense/";
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "wls-" + Guid.NewGuid().ToString("N"));
         public string LicenseFile => Path.Combine(Dir, "welriria", "welririaLicenseManager", "license.lic");
         readonly string _lock;
@@ -159,17 +161,7 @@ namespace PlantTools.Tests {
         readonly StringBuilder _output = new StringBuilder();
 
         public LicenseServiceProcess() {
-            // a service of an earlier test class may still be ending
-            for (int i = 0; ; i++) {
-                try {
-                    Send("GetServiceHostName");
-                } catch (WebException) {
-                    break;
-                }
-                if (i == 20)
-                    throw new InvalidOperationException("Port 19801 is already taken by another licence service.");
-                Thread.Sleep(500);
-            }
+            LicenseServiceInProcess.WaitForFreePort();
             // the service and what it loads, in the folder it also works in (mono-service's application base is its working folder)
             Directory.CreateDirectory(Dir);
             foreach (string file in Directory.GetFiles(Path.GetDirectoryName(new Uri(typeof(ServiceCore).Assembly.CodeBase).LocalPath)))
@@ -195,14 +187,70 @@ namespace PlantTools.Tests {
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
             for (int i = 0; i < 60; i++) {
-                try {
-                    if (Send("GetServiceHostName").Code == 200)
-                        return;
-                } catch (WebException) { }
+                if (Log.Contains("Failed to create license file") || Log.Contains("Service STARTED"))
+                    return;
                 Thread.Sleep(500);
             }
             Dispose();
-            throw new Exception("The licence service did not answer on port 19801: " + _output);
+            throw new Exception("The licence service did not end its start: " + _output);
+        }
+
+        /// <summary>The service's log so far (Logs/ under its working folder).</summary>
+        public string Log {
+            get {
+                string file = Path.Combine(Dir, "Logs", "welririaLicenseServer.log");
+                if (!File.Exists(file))
+                    return "";
+                using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    return reader.ReadToEnd();
+            }
+        }
+
+        public void Dispose() {
+            // stopped as a user stops it: kill <pid in the lock file> (SIGTERM, then OnStop)
+            if (File.Exists(_lock))
+                Process.Start("kill", File.ReadAllText(_lock).Trim()).WaitForExit();
+            if (_process != null && !_process.WaitForExit(15000))
+                _process.Kill();
+            try {
+                Directory.Delete(Dir, true);
+            } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// The service's request handling behind its licence check: ServiceCore as Initialize leaves it, with a master
+    /// licence (never activated) handed to its handler in memory, listening on port 19801 in this process, with the
+    /// manager's settings file in the working folder.
+    /// </summary>
+    public sealed class LicenseServiceInProcess : IDisposable {
+        public const string Url = "http://127.0.0.1:19801/NetworkLicense/";
+        readonly string _file = Path.GetTempFileName();
+        readonly ServiceCore _core = new ServiceCore();
+        readonly bool _settingsMade = !File.Exists(NetworkLicensesSettings.NetworkLicensesSettingsFileName);
+
+        public LicenseServiceInProcess() {
+            WaitForFreePort();
+            if (_settingsMade)
+                new NetworkLicensesSettings { FileName = NetworkLicensesSettings.NetworkLicensesSettingsFileName }.Save();
+            var handler = LicenseServerDispatcherTests.InMemoryHandler(_file, new MasterNetworkLicenseData { SerialNumber = "12345-67890-123456-1" });
+            typeof(ServiceCore).GetField("_networkLicenseHandler", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_core, handler);
+            typeof(ServiceCore).GetField("_licenseDispatcher", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_core, new LicenseDispatcher(handler));
+            typeof(ServiceCore).GetMethod("StartHttpListener", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_core, null);
+        }
+
+        /// <summary>A service of an earlier test class may still be ending.</summary>
+        internal static void WaitForFreePort() {
+            for (int i = 0; ; i++) {
+                try {
+                    Send("GetServiceHostName");
+                } catch (WebException) {
+                    return;
+                }
+                if (i == 20)
+                    throw new InvalidOperationException("Port 19801 is already taken by another licence service.");
+                Thread.Sleep(500);
+            }
         }
 
         /// <summary>A request with only the RequestType header (also one the server does not know).</summary>
@@ -234,14 +282,10 @@ namespace PlantTools.Tests {
         }
 
         public void Dispose() {
-            // stopped as a user stops it: kill <pid in the lock file> (SIGTERM, then OnStop)
-            if (File.Exists(_lock))
-                Process.Start("kill", File.ReadAllText(_lock).Trim()).WaitForExit();
-            if (_process != null && !_process.WaitForExit(15000))
-                _process.Kill();
-            try {
-                Directory.Delete(Dir, true);
-            } catch (IOException) { }
+            _core.Stop();
+            File.Delete(_file);
+            if (_settingsMade)
+                File.Delete(NetworkLicensesSettings.NetworkLicensesSettingsFileName);
         }
     }
 
@@ -249,24 +293,35 @@ namespace PlantTools.Tests {
     [CollectionDefinition("LicenseServerPort19801")]
     public class LicenseServerPort19801 { }
 
-    /// <summary>Each request type sent over HTTP to the running service, whose master licence was never activated.</summary>
+    /// <summary>The service started as the README says: its start ends at its licence file, and nothing answers on 19801.</summary>
     [Collection("LicenseServerPort19801")]
-    public class LicenseServerServiceTests : IClassFixture<LicenseServiceProcess> {
+    public class LicenseServerStartTests : IClassFixture<LicenseServiceProcess> {
         readonly LicenseServiceProcess _service;
 
-        public LicenseServerServiceTests(LicenseServiceProcess service) {
+        public LicenseServerStartTests(LicenseServiceProcess service) {
             _service = service;
         }
 
-        static (int Code, string Body) Send(PLSRequest request, params string[] headers) => LicenseServiceProcess.Send(request, headers);
+        [Fact]
+        public void StartEndsAtTheLicenceFileThatThePlaceholderKeysCannotWrite() {
+            Assert.Contains("ERROR welriria.LicenseServer.ServiceCore - Failed to create license file: welriria/welririaLicenseManager/license.lic", _service.Log);
+            Assert.DoesNotContain("Service STARTED", _service.Log);
+            Assert.False(File.Exists(_service.LicenseFile));
+            var refused = Assert.Throws<WebException>(() => LicenseServiceInProcess.Send("GetServiceHostName"));
+            Assert.Equal(WebExceptionStatus.ConnectFailure, refused.Status);
+        }
+    }
+
+    /// <summary>Each request type sent over HTTP to the service's request handling, whose master licence was never activated.</summary>
+    [Collection("LicenseServerPort19801")]
+    public class LicenseServerServiceTests : IClassFixture<LicenseServiceInProcess> {
+        static (int Code, string Body) Send(PLSRequest request, params string[] headers) => LicenseServiceInProcess.Send(request, headers);
 
         [Fact]
-        public void StatusHostNameAndLicenceFromTheManager() {
+        public void StatusHostNameAndALicenceThatIsNotEncryptedIsRefused() {
             Assert.Equal(Dns.GetHostName(), new GetServiceHostNamePLSResponse(Send(new GetServiceHostNamePLSRequest()).Body).HostName);
-            // the manager's (not activated) master licence is merged and saved
-            var fromManager = new MasterNetworkLicenseData { SerialNumber = "12345-67890-123456-1" };
-            Assert.Equal(200, Send(new LicenseChangedNotificationPLSRequest(fromManager)).Code);
-            Assert.Equal("12345-67890-123456-1", MasterNetworkLicenseData.LoadFromFile(_service.LicenseFile).SerialNumber);
+            // a licence change whose body the file keys do not decrypt
+            Assert.Equal(400, LicenseServiceInProcess.Send("LicenseChanged").Code);
             var status = Send(new GetProductsLicensesStatusPLSRequest(), "RequestVersion", "2");
             Assert.Equal(200, status.Code);
             var parsed = new GetProductsLicensesStatusPLSResponse(status.Body);
@@ -295,7 +350,7 @@ namespace PlantTools.Tests {
             var now = Send(new UpdateProductsLicensesNowPLSRequest());
             Assert.Equal(200, now.Code);
             Assert.False(new UpdateProductsLicensesNowPLSResponse(now.Body).IsUpdated);
-            Assert.Equal(400, LicenseServiceProcess.Send("NoSuchRequest").Code);
+            Assert.Equal(400, LicenseServiceInProcess.Send("NoSuchRequest").Code);
         }
     }
 }

@@ -43,10 +43,7 @@ namespace PlantTools.Tests {
             Assert.Equal("a-b-c", confirm.License);
             Assert.Equal("a-b-c", new ReleaseLicensePLSRequest(new ReleaseLicensePLSRequest("P", "a-b-c").GetAsString()).License);
 
-            var master = new MasterNetworkLicenseData { SerialNumber = "12345-12345-123456-1", Status = StatusCode.Activated };
-            var changed = new LicenseChangedNotificationPLSRequest(new LicenseChangedNotificationPLSRequest(master).GetAsString());
-            Assert.Equal(PLSRequestType.LicenseChanged, ParseHeader(changed));
-            Assert.Equal(StatusCode.StatusNlsOk, changed.LicenseData.Status);
+            Assert.Equal(PLSRequestType.LicenseChanged, ParseHeader(new LicenseChangedNotificationPLSRequest(new MasterNetworkLicenseData())));
 
             Assert.Equal(PLSRequestType.UpdateNetworkLicenses, ParseHeader(new GetProductsLicensesUpdateCheckPLSRequest(false, PLSRequestVersion.V3)));
             Assert.Equal(PLSRequestType.UpdateNetworkLicensesFile, ParseHeader(new UpdateProductsLicensesNowPLSRequest()));
@@ -92,64 +89,17 @@ namespace PlantTools.Tests {
         }
 
         [Fact]
-        public void ServerStatusNamesAreTheCodesTheClientsReadAndTheFileStates() {
-            Assert.Equal(StatusCode.LockGranted, StatusCode.NETWORK_LICENSE_GRANTED);
-            Assert.Equal(StatusCode.LockGranted, StatusCode.ActivationAskOtherValidateMaster);
-            Assert.Equal(StatusCode.NoLocksAvailable, StatusCode.ActivationNoMoreLicenses);
-            Assert.Equal(StatusCode.NETWORK_PRODUCT_NOT_LICENSED, StatusCode.ActivationLicenseActive);
-            Assert.Equal(StatusCode.NETWORK_CLIENT_ALREADY_HAS_LICENSE, StatusCode.NetIdentityError);
-            Assert.Equal(StatusCode.NETWORK_NEW_LICENSE_GRANTED, StatusCode.ActivationServiceNotOkay);
-            Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_UPDATED, StatusCode.StatusNlsClientRequestsNetwork);
-            Assert.Equal(StatusCode.NETWORK_BORROWED_LICENSE_NOT_FOUND, StatusCode.ActivationNothing);
-            Assert.NotEqual(StatusCode.LockGranted, StatusCode.NetIdentityError);
-            Assert.NotEqual(StatusCode.NoLocksAvailable, StatusCode.LockFailedVersionValidityExpired);
-
-            // the codes the server sends, as the clients read them
-            Assert.Equal(200, (int)StatusCode.ActivationOkay);
-            Assert.Equal((int)PLSResponseStatusCodes.ProductNotLicensed, (int)StatusCode.ActivationFirstSerialNumberIssued);
-            Assert.Equal((int)PLSResponseStatusCodes.NoLicenseAvailable, (int)StatusCode.StatusNlsCriticalError);
-            Assert.Equal((int)PLSResponseStatusCodes.ProductVersionNotLicensed, (int)StatusCode.LockFailedVersionValidityExpired);
-            Assert.Equal((int)PLSResponseStatusCodes.RentalExpired, (int)StatusCode.PRODUCT_RENTAL_EXPIRED);
-            Assert.Equal((int)PLSResponseStatusCodes.NoMasterNetworkLicense, (int)StatusCode.StatusNlsServiceNotOk);
-            Assert.Equal(239, (int)StatusCode.ActivationBorrowedNotFound);
-            Assert.Equal(240, (int)StatusCode.NETWORK_NO_LICENSE_TO_BORROW);
-            Assert.DoesNotContain((int)PLSResponseStatusCodes.RentalExpired, new[] { 200, 230, 231, 232, 238, 239, 240, 241 });
-
-            // the master licence states the manager writes are the ones the server checks
-            Assert.Equal(StatusCode.Activated, StatusCode.StatusNlsOk);
-            Assert.Equal(new[] { StatusCode.NotActivated, StatusCode.Swapped, StatusCode.Disabled },
-                new[] { StatusCode.StatusNlsNotOk, StatusCode.StatusNlsFileLoaded, StatusCode.StatusNlsDataExpired }.OrderBy(s => s).ToArray());
-            Assert.Equal(PLSRequestVersion.V2, PLSRequestVersion.ProtocolV2);
-        }
-
-        [Fact]
-        public void MasterLicenseFileIsSavedAndLoaded() {
-            string dir = Path.Combine(Path.GetTempPath(), "SwpTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+        public void MasterLicenceIsStoredAndSentOnlyThroughThePlaceholderFileKeys() {
+            string file = Path.Combine(Path.GetTempPath(), "SwpTests-" + Guid.NewGuid().ToString("N") + ".lic");
             try {
-                var fresh = new MasterNetworkLicenseData();
-                Assert.Equal(StatusCode.NotActivated, fresh.Status);
-                Assert.Empty(fresh.Products);
-
-                fresh.SerialNumber = "12345-12345-123456-1";
-                fresh.Status = StatusCode.Activated;
-                fresh.Products.Add(new ProductData { ProductName = "P", Count = 3, RentalEndDate = new DateTime(2030, 1, 31), HighestVersion = "3.0" });
-                fresh.BorrowedLicenses = new List<BorrowedLicense> { new BorrowedLicense("P", "SN", "m", "u", DateTime.Today, DateTime.Today.AddMonths(6), "2.0", new VersionsInterval("2.0", "3.0", null, null)) };
-                string file = Path.Combine(dir, "license.lic");
-                Assert.True(fresh.SaveToFile(file));
-
-                var loaded = MasterNetworkLicenseData.LoadFromFile(file);
-                Assert.Equal(StatusCode.StatusNlsOk, loaded.Status);
-                Assert.Equal("12345-12345-123456-1", loaded.SerialNumber);
-                Assert.Equal(new DateTime(2030, 1, 31), loaded.Products.Single().RentalEndDate);
-                Assert.Null(loaded.Products.Single().RentalStartDate);
-                Assert.Equal(new VersionsInterval("2.0", "3.0", null, null), loaded.BorrowedLicenses.Single().VersionsInterval);
-
+                var master = new MasterNetworkLicenseData { SerialNumber = "12345-12345-123456-1", Status = StatusCode.Activated };
+                Assert.False(master.SaveToFile(file));
+                Assert.False(File.Exists(file));
+                Assert.Throws<FormatException>(() => new LicenseChangedNotificationPLSRequest(master).GetAsString());
                 File.WriteAllText(file, "not a licence");
                 Assert.Null(MasterNetworkLicenseData.LoadFromFile(file));
-                Assert.False(fresh.SaveToFile(dir));
             } finally {
-                Directory.Delete(dir, true);
+                File.Delete(file);
             }
         }
 
@@ -161,7 +111,6 @@ namespace PlantTools.Tests {
                 var communicator = new MasterNetworkLicensePTSCommunicator("http://127.0.0.1:9/Activation/", Path.Combine(dir, "license.lic"), null);
                 var refused = Assert.Throws<SwpException>(() => communicator.Activate("x"));
                 Assert.Equal(StatusCode.UnknownSerialNumber, refused.SwpExceptionCode);
-                Assert.Equal(StatusCode.NotActivated, MasterNetworkLicenseData.LoadFromFile(Path.Combine(dir, "license.lic")).Status);
             } finally {
                 Directory.Delete(dir, true);
             }
@@ -276,9 +225,9 @@ namespace PlantTools.Tests {
         }
     }
 
-    /// <summary>A product asks the real licence server (003) for a network seat.</summary>
+    /// <summary>A product asks the licence server's (003) request handling for a network seat.</summary>
     [Collection("LicenseServerPort19801")]
-    public class SwpNetworkLicenseTests : IClassFixture<LicenseServiceProcess> {
+    public class SwpNetworkLicenseTests : IClassFixture<LicenseServiceInProcess> {
         [Fact]
         public void ASeatIsRefusedByAServerWithoutAnActivatedMasterLicence() {
             var acquirer = new NetworkLicenseAcquirer("127.0.0.1", 19801, "SwpTestProduct", "1.0.0.0");

@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml.Serialization;
+using FenroNor.PlantToolsCommon;
 
 namespace FenroNor.Swp
 {
     /// <summary>
     /// The network master licence: the licence file of the licence server and the body of the
-    /// LicenseChangedNotification request. New data is not activated and has no products.
+    /// LicenseChangedNotification request, both encrypted with the file keys like the product
+    /// licence file. New data is not activated and has no products.
     /// </summary>
     [Serializable]
     [XmlRoot("MasterNetworkLicense")]
@@ -70,12 +72,12 @@ namespace FenroNor.Swp
 
         public static MasterNetworkLicenseData FromString(string licenseData)
         {
-            return XmlText.Deserialize<MasterNetworkLicenseData>(licenseData);
+            return XmlText.Deserialize<MasterNetworkLicenseData>(CryptoHelper.SymDecryptText(licenseData, SwpKeys.FileSymKey, SwpKeys.FileSymIV));
         }
 
         public string GetAsString()
         {
-            return XmlText.Serialize(this);
+            return CryptoHelper.SymEncryptText(XmlText.Serialize(this), SwpKeys.FileSymKey, SwpKeys.FileSymIV);
         }
     }
 }
