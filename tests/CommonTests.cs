@@ -307,6 +307,39 @@ namespace FenroNor.PlantToolsCommon.Tests
         }
 
         [Fact]
+        public void CommonHelpers_SortPlaceParseMatchAndListAsDocumented()
+        {
+            var nodes = new System.Collections.ArrayList();
+            foreach (string text in new[] { "Zeta", "P-100", "notes", "P-10", "alpha", "p-9" }) nodes.Add(new System.Windows.Forms.TreeNode(text));
+            nodes.Sort(new FenroNor.UIElements.NodeSorter(false, true, true, true));
+            Assert.Equal(new[] { "alpha", "notes", "p-9", "P-10", "P-100", "Zeta" }, Array.ConvertAll(nodes.ToArray(), n => ((System.Windows.Forms.TreeNode)n).Text));
+
+            using (var form = new System.Windows.Forms.Form { StartPosition = System.Windows.Forms.FormStartPosition.Manual, Location = new System.Drawing.Point(300, 200) })
+            using (var manager = new DevExpress.XtraSplashScreen.SplashScreenManager())
+            {
+                var control = new System.Windows.Forms.UserControl { Location = new System.Drawing.Point(10, 20) };
+                form.Controls.Add(control);
+                form.Show();
+                Extensions.SplashScreenManagerExtension.SetWaitFormLocation(manager, form);
+                Assert.Equal(new System.Drawing.Point(form.Bounds.X + form.Width / 2, form.Bounds.Y + form.Height / 2), manager.SplashFormLocation);
+                Extensions.SplashScreenManagerExtension.SetWaitFormLocation(manager, control);
+                System.Drawing.Rectangle onScreen = control.RectangleToScreen(control.ClientRectangle);
+                Assert.Equal(new System.Drawing.Point(onScreen.X + onScreen.Width / 2, onScreen.Y + onScreen.Height / 2), manager.SplashFormLocation);
+            }
+
+            var definition = new AutoCADVersions.AutocadDefinition { AcadLanguageRegistryKey = @"R24.3\ACAD-7101:40C", PlantLanguageRegistryKey = @"R24.3\ACAD-7101:40E" };
+            Assert.Equal(Language.FR, definition.AcadLanguage);
+            Assert.Equal(Language.HU, definition.PlantLanguage);
+
+            Assert.Equal(1, ColorProcessing.GetAutocadColorIndexFromColor(System.Drawing.Color.Red));
+
+            var variables = new PathVariables();
+            variables.GetEnvironmentVariables();
+            variables.GetEnvironmentPathVariables(out List<string> sortedPaths);
+            Assert.NotNull(sortedPaths);
+        }
+
+        [Fact]
         public void Mailer_SendsTheMailThroughTheGivenSmtpServer()
         {
             // A minimal SMTP server on this machine that accepts one mail and records what it got.

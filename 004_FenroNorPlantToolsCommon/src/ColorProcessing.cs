@@ -401,7 +401,7 @@ System.Drawing.Color.FromArgb(255, 255, 255)
 
         public static Int16 GetAutocadColorIndexFromColor(Color color)
         {
-            Int16 idx = (Int16)AcadColors.IndexOf(color);
+            Int16 idx = (Int16)AcadColors.FindIndex(c => c.ToArgb() == color.ToArgb());
             return idx > -1 ? ++idx : idx;
         }
         #endregion

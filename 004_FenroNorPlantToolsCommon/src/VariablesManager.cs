@@ -380,13 +380,12 @@ namespace FenroNor.PlantToolsCommon
         }
 
         /// <summary>
-        /// The reverse-sorted path list is built only on the call that fills the path dictionary.
-        /// If GetEnvironmentVariables ran first, the early return hands back a null list.
+        /// The reverse-sorted path list is built on the first call that finds it missing.
         /// </summary>
         internal Dictionary<string, string> GetEnvironmentPathVariables(out List<string> sortedList)
         {
             sortedList = _sortedEnvironmentPathVariables;
-            if (_environmentPathVariables != null)
+            if (_environmentPathVariables != null && _sortedEnvironmentPathVariables != null)
             {
                 return _environmentPathVariables;
             }

@@ -92,7 +92,7 @@ namespace FenroNor.PlantToolsCommon.AutoCADVersions
                 try
                 {
                     return LanguageHelper.GetLanguage(
-                   int.Parse(this.AcadLanguageRegistryKey.Split(new[] { ':' }).Last()));
+                   int.Parse(this.AcadLanguageRegistryKey.Split(new[] { ':' }).Last(), System.Globalization.NumberStyles.HexNumber));
                 }
                 catch (Exception)
                 {
@@ -113,7 +113,7 @@ namespace FenroNor.PlantToolsCommon.AutoCADVersions
                 try
                 {
                     return LanguageHelper.GetLanguage(
-                   int.Parse(this.PlantLanguageRegistryKey.Split(new[] { ':' }).Last()));
+                   int.Parse(this.PlantLanguageRegistryKey.Split(new[] { ':' }).Last(), System.Globalization.NumberStyles.HexNumber));
                 }
                 catch (Exception)
                 {

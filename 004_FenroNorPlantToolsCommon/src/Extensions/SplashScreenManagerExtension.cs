@@ -71,11 +71,7 @@ namespace FenroNor.PlantToolsCommon.Extensions
             {
                 if (parentForm != null)
                 {
-                    // PointToScreen is given the form's Bounds location, which is already in
-                    // screen coordinates, so the screen offset of the client area is added on top
-                    // of it.
-                    Point parentLocation = parentForm.PointToScreen(parentForm.Bounds.Location);
-                    Rectangle parentBounds = new Rectangle(new Point(parentLocation.X, parentLocation.Y), parentForm.Bounds.Size);
+                    Rectangle parentBounds = parentForm.Bounds;
                     SetWaitFormLocation(splashScreenManager, parentBounds);
                 }
                 else
@@ -98,8 +94,7 @@ namespace FenroNor.PlantToolsCommon.Extensions
             {
                 if (parentControl != null)
                 {
-                    Point parentLocation = parentControl.PointToScreen(parentControl.Bounds.Location);
-                    Rectangle parentBounds = new Rectangle(new Point(parentLocation.X, parentLocation.Y), parentControl.Bounds.Size);
+                    Rectangle parentBounds = parentControl.RectangleToScreen(parentControl.ClientRectangle);
                     SetWaitFormLocation(splashScreenManager, parentBounds);
                 }
                 else

@@ -66,7 +66,7 @@ namespace FenroNor.UIElements
         {
             m_isSortFolderFirst = isFolderFirst;
             m_isSortNatural = isSortNatural;
-            m_isSortDescending = isAscending;
+            m_isSortDescending = !isAscending;
             m_isSortIgnoreCase = ignoreCase;
         }
 
