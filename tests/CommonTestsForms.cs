@@ -89,6 +89,13 @@ namespace FenroNor.PlantToolsCommon.Tests
                 form.FindNextEvent += (s, e) => raised.Add("find:" + form.FindInfo.FindString);
                 form.ReplaceAllEvent += (s, e) => raised.Add("all:" + form.FindInfo.ReplaceString);
                 form.Show();
+                Assert.True(form.Width >= form.MinimumSize.Width && form.Height >= form.MinimumSize.Height, form.Size.ToString());
+                foreach (var name in new[] { "m_findTextBox", "m_findNextBtn", "m_cancelBtn" })
+                {
+                    var c = Field<Control>(form, name);
+                    var bounds = form.RectangleToClient(c.Parent.RectangleToScreen(c.Bounds));
+                    Assert.True(!bounds.IsEmpty && form.ClientRectangle.Contains(bounds), name + " " + bounds);
+                }
 
                 Field<Control>(form, "m_findTextBox").Text = "P-10*";
                 Field<DevExpress.XtraEditors.CheckEdit>(form, "m_usingWildcardsCheckBox").Checked = true;
@@ -310,6 +317,19 @@ namespace FenroNor.PlantToolsCommon.Tests
                 Assert.Equal(typeof(InvalidOperationException).ToString(), Field<TextBox>(form, "m_exceptionTypeTxtBox").Text);
                 Assert.Equal("broken pump", Field<TextBox>(form, "m_exceptionMessageTxtBox").Text);
                 Assert.Contains(nameof(ExceptionDetailForm_ShowsTheException), Field<TextBox>(form, "m_callStackTxtBox").Text);
+            }
+        }
+
+        [Fact]
+        public void ImageProcessing_CreateTransparentBitmap_DrawsWithTheGivenOpacity()
+        {
+            using (var source = new System.Drawing.Bitmap(8, 8))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(source)) g.Clear(System.Drawing.Color.Red);
+                using (var bitmap = ImageProcessing.CreateTransparentBitmap(source, 0.25))
+                {
+                    Assert.InRange(bitmap.GetPixel(4, 4).A, 60, 68);
+                }
             }
         }
     }

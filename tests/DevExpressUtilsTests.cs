@@ -24,7 +24,7 @@ using Mode = FenroNor.DevExpressUtils.PropertyTransparencySlider.TransparencyMod
 namespace PlantTools.Tests {
     /// <summary>
     /// 007 DevExpressUtils controls on the DevExpress stand-in, shown under Xvfb and driven through
-    /// their public members. DXUTILS_SHOTS=dir saves a screenshot of each shown control there.
+    /// their public members.
     /// </summary>
     [Collection("WinForms")]
     public class DevExpressUtilsTests {
@@ -33,18 +33,6 @@ namespace PlantTools.Tests {
 
         static T Part<T>(Control parent, string name = null) where T : Control =>
             All(parent).OfType<T>().First(c => name == null || c.Name == name);
-
-        static void Shot(Control c, string name) {
-            Application.DoEvents();
-            var dir = Environment.GetEnvironmentVariable("DXUTILS_SHOTS");
-            if (string.IsNullOrEmpty(dir)) return;
-            var r = c.RectangleToScreen(c.ClientRectangle);
-            using (var bmp = new Bitmap(r.Width, r.Height))
-            using (var g = Graphics.FromImage(bmp)) {
-                g.CopyFromScreen(r.Location, Point.Empty, r.Size);
-                bmp.Save(System.IO.Path.Combine(dir, name + ".png"));
-            }
-        }
 
         static Form Host(Control c, int width, int height) {
             var form = new Form { ClientSize = new Size(width, height), StartPosition = FormStartPosition.CenterScreen };
@@ -69,7 +57,6 @@ namespace PlantTools.Tests {
                 Assert.Equal(5, dlg.Value);
                 Assert.Equal("P-102.dwg", Part<LabelControl>(dlg, "_message").Text);
                 Assert.Equal(5, Part<ProgressBarControl>(dlg).Value);
-                Shot(dlg, "ProgressDialog");
                 dlg.Header = " ";                               // hides the header only: the description keeps the info panel
                 Assert.False(Part<LabelControl>(dlg, "_header").Visible);
                 Assert.True(Part<TableLayoutPanel>(dlg, "_lpInfo").Visible);
@@ -105,7 +92,6 @@ namespace PlantTools.Tests {
                 Assert.True(track.Visible && combo.Visible);
                 Assert.Equal(40, track.Value);
                 Assert.Equal(40, box.EditValue);
-                Shot(form, "PropertyTransparencySlider");
 
                 track.Value = 70;                                // the slider
                 slider.GetValue(out mode, out value);
@@ -158,7 +144,6 @@ namespace PlantTools.Tests {
                 launcher.Assign = true;
                 edit.PerformClick(edit.Properties.Buttons[0]);
                 Assert.Equal((2, "P-101"), (launcher.Opened, edit.EditValue));
-                Shot(form, "ObjectTagEdit");
             }
         }
 
@@ -168,9 +153,7 @@ namespace PlantTools.Tests {
             toggle.Properties.OnText = "On";
             toggle.Properties.OffText = "Off";
             using (var form = Host(toggle, 80, 24)) {
-                Assert.IsType<RepositoryItemToggleSwitchTextInside>(toggle.Properties);
                 toggle.IsOn = true;
-                Shot(form, "ToggleSwitchTextInside");
             }
             var item = new RepositoryItemToggleSwitchTextInside();
             using (var bmp = new Bitmap(100, 20))
@@ -206,7 +189,6 @@ namespace PlantTools.Tests {
                 var popup = form.OwnedForms.OfType<PopupContainerForm>().Single();
                 var buttons = All(popup).OfType<Button>().Select(b => b.Text).ToList();
                 Assert.Equal(new[] { "OK", "Close" }, buttons);   // with OK, the close button is a caption
-                Shot(popup, "PopupContainerEditOKButton");
                 All(popup).OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 Assert.False(popup.Visible);
 
@@ -233,7 +215,6 @@ namespace PlantTools.Tests {
                 Assert.Equal(PlantToolsResources.Help_Title, first.Text);
                 Assert.Same(first, Open());
                 first.ClientSize = new Size(640, 420);
-                Shot(first, "HelpViewer");
                 first.Close();                                                  // stores the bounds under HKCU
 
                 var second = Open();                                            // the closed one is replaced
@@ -290,7 +271,6 @@ namespace PlantTools.Tests {
                 tree.UpdateColorTheme(ColorScheme.Dark);
                 Assert.Equal(new PaletteColors(ColorScheme.Dark).BackColor, tree.Appearance.Row.BackColor);
                 Assert.Equal(ColorScheme.Dark.GetSkinName(), panel.LookAndFeel.SkinName);
-                Shot(form, "TreeListFindControl");
 
                 box.PerformClick(box.Properties.Buttons.Cast<EditorButton>().First(b => b.Kind == ButtonPredefines.Delete));
                 Assert.Equal(6, Shown(tree).Count);

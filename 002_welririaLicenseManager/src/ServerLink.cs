@@ -67,7 +67,7 @@ namespace welriria.LicenseManager
 
         internal string ImportAndActivate(string importPath, ConnectionSettings connectionSettings)
         {
-            // Every operation refuses to start unless the status is Connected, throwing with the
+            // Every operation refuses to start unless the status is ServerLocated, throwing with the
             // localized "service unreachable" text. The status is read before the lock is taken.
             if (ConnectivityStatus != ServerConnectivity.ServerConnectivityStatus.ServerLocated)
                 throw new Exception(PlantToolsResources.LicensesServiceUnreachable);

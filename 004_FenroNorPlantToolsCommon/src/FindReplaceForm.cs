@@ -653,7 +653,8 @@ namespace FenroNor.PlantToolsCommon
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
-            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            // Mono shrinks a GrowAndShrink form to its padding past MinimumSize, which would fold it to 26x45; GrowOnly keeps the designed size.
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowOnly;
             this.CancelButton = this.m_cancelBtn;
             this.ClientSize = new System.Drawing.Size(445, 322);
             this.Controls.Add(this.m_tabControl);

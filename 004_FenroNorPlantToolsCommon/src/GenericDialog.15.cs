@@ -40,8 +40,8 @@ public partial class GenericDialog
         // | Cancel here.
         GenericDialogForm verificationDialog = new GenericDialogForm(dialogID, String.IsNullOrEmpty(title) ? OverallTitle : title, mainInstruction, content, 
             GenericDialogButtons.OKCancel, GenericDialogIcons.Warning, dllString, footer, footerIcon, useVerificationFlag,
-            null, 0, null, 0, UseToolWindowStyle, formWidth == -1 ? FormWidth : formWidth, PlaySystemSounds, _imageFormIcon, _imageFormImage, skipReminder,
-            reduceSkipReminder, buttonTexts, "ShowOkCancelInfo");
+            null, 0, null, 0, useToolWindowOnXP: UseToolWindowStyle, formWidth: formWidth == -1 ? FormWidth : formWidth, playSystemSounds: PlaySystemSounds, formIcon: _imageFormIcon, formImage: _imageFormImage, skipReminder: skipReminder,
+            reduceSkipReminder: reduceSkipReminder, buttonTexts: buttonTexts, showDialogKey: "ShowOkCancelInfo");
 
         try
         {

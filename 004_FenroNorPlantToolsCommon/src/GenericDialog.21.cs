@@ -179,16 +179,16 @@ namespace FenroNor.PlantToolsCommon
                 footer,
                 footerIcon,
                 useVerificationFlag,
-                null, 0, null, 0,
-                UseToolWindowStyle,
-                (formWidth == -1)? FormWidth : formWidth,
-                PlaySystemSounds,
-                _imageFormIcon,
-                _imageFormImage,
-                skipReminder, 
-                reduceSkipReminder,
-                buttonTexts, 
-                "ShowWarning"))
+                null, defaultTaskButtonIndex: 0, null, defaultRadioButtonIndex: 0,
+                useToolWindowOnXP: UseToolWindowStyle,
+                formWidth: (formWidth == -1)? FormWidth : formWidth,
+                playSystemSounds: PlaySystemSounds,
+                formIcon: _imageFormIcon,
+                formImage: _imageFormImage,
+                skipReminder: skipReminder, 
+                reduceSkipReminder: reduceSkipReminder,
+                buttonTexts: buttonTexts, 
+                showDialogKey: "ShowWarning"))
                 {
 
                 // Binding Invoke captures the handlers subscribed at this moment, and later

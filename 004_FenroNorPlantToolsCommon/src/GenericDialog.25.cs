@@ -574,29 +574,29 @@ namespace FenroNor.PlantToolsCommon
             // passed on as the minimum width. The title, tool window style, sound and images come
             // from class-level settings read on each call, so changing them affects the next
             // dialog shown. An empty title counts as no title and gets OverallTitle.
-            using (GenericDialogForm frmGenericInfo = new GenericDialogForm(dialogID
-                                                                          , string.IsNullOrEmpty(title) ? OverallTitle : title
-                                                                          , mainInstruction
-                                                                          , content
-                                                                          , GenericDialogButtons.YesNo
-                                                                          , GenericDialogIcons.None
-                                                                          , verificationText
-                                                                          , footer
-                                                                          , footerIcon
-                                                                          , useVerificationFlag
-                                                                          , null
-                                                                          , 0
-                                                                          , null
-                                                                          , 0
-                                                                          , UseToolWindowStyle
-                                                                          , formWidth == -1 ? FormWidth : formWidth
-                                                                          , PlaySystemSounds
-                                                                          , _imageFormIcon
-                                                                          , _imageFormImage
-                                                                          , skipReminder
-                                                                          , reduceSkipReminder
-                                                                          , buttonTexts
-                                                                          , "ShowYNQuestion")
+            using (GenericDialogForm frmGenericInfo = new GenericDialogForm(dialogID: dialogID
+                                                                          , title: string.IsNullOrEmpty(title) ? OverallTitle : title
+                                                                          , mainInstruction: mainInstruction
+                                                                          , content: content
+                                                                          , buttons: GenericDialogButtons.YesNo
+                                                                          , mainIcon: GenericDialogIcons.None
+                                                                          , expandedInfo: verificationText
+                                                                          , footer: footer
+                                                                          , footerIcon: footerIcon
+                                                                          , useVerificationFlag: useVerificationFlag
+                                                                          , taskButtons: null
+                                                                          , defaultTaskButtonIndex: 0
+                                                                          , radioButtons: null
+                                                                          , defaultRadioButtonIndex: 0
+                                                                          , useToolWindowOnXP: UseToolWindowStyle
+                                                                          , formWidth: formWidth == -1 ? FormWidth : formWidth
+                                                                          , playSystemSounds: PlaySystemSounds
+                                                                          , formIcon: _imageFormIcon
+                                                                          , formImage: _imageFormImage
+                                                                          , skipReminder: skipReminder
+                                                                          , reduceSkipReminder: reduceSkipReminder
+                                                                          , buttonTexts: buttonTexts
+                                                                          , showDialogKey: "ShowYNQuestion")
             )
             {
                 // Handlers are added to this form instance only, and the form is disposed at the

@@ -504,7 +504,7 @@ namespace FenroNor.PlantToolsCommon
     public class VersionFetchResult
     {
         /// <summary>
-        /// Ok by default, so a fetch that is skipped counts as successful.
+        /// Success by default, so a fetch that is skipped counts as successful.
         /// </summary>
         public VersionFetchStatus Status { get; set; } = VersionFetchStatus.Success;
         public string Url { get; set; }

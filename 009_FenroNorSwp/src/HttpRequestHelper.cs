@@ -83,7 +83,7 @@ namespace FenroNor.Swp
         }
       }
 
-      // SystemDefault leaves the proxy untouched. Any other type keeps the request's default proxy
+      // None leaves the proxy untouched. Any other type keeps the request's default proxy
       // unless it is a specific proxy, and then replaces its credentials.
       if (connSettings != null && connSettings.ProxySettingsType != ProxySettingsType.None)
       {

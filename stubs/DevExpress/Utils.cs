@@ -157,10 +157,10 @@ namespace DevExpress.Utils
             return bmp;
         }
 
-        /// <summary>Attributes that draw an image with the given opacity (0..255).</summary>
-        public static ImageAttributes CreateTransparencyAttributes(int alpha)
+        /// <summary>Attributes that draw an image with the given transparency (0..255).</summary>
+        public static ImageAttributes CreateTransparencyAttributes(int transparency)
         {
-            var matrix = new ColorMatrix { Matrix33 = Math.Max(0, Math.Min(255, alpha)) / 255f };
+            var matrix = new ColorMatrix { Matrix33 = (255 - Math.Max(0, Math.Min(255, transparency))) / 255f };
             var attributes = new ImageAttributes();
             attributes.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
             return attributes;
