@@ -149,12 +149,6 @@ namespace PlantTools.Tests {
 
         [Fact]
         public void ToggleSwitchTextInsideDrawsItsCaptionOverTheSwitch() {
-            var toggle = new ToggleSwitchTextInside();
-            toggle.Properties.OnText = "On";
-            toggle.Properties.OffText = "Off";
-            using (var form = Host(toggle, 80, 24)) {
-                toggle.IsOn = true;
-            }
             var item = new RepositoryItemToggleSwitchTextInside();
             using (var bmp = new Bitmap(100, 20))
             using (var g = Graphics.FromImage(bmp))

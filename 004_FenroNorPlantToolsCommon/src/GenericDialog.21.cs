@@ -179,7 +179,7 @@ namespace FenroNor.PlantToolsCommon
                 footer,
                 footerIcon,
                 useVerificationFlag,
-                null, defaultTaskButtonIndex: 0, null, defaultRadioButtonIndex: 0,
+                taskButtons: null, defaultTaskButtonIndex: 0, radioButtons: null, defaultRadioButtonIndex: 0,
                 useToolWindowOnXP: UseToolWindowStyle,
                 formWidth: (formWidth == -1)? FormWidth : formWidth,
                 playSystemSounds: PlaySystemSounds,
