@@ -187,7 +187,8 @@ namespace PlantTools.Tests {
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
             for (int i = 0; i < 60; i++) {
-                if (Log.Contains("Failed to create license file") || Log.Contains("Service STARTED"))
+                string log = Log;
+                if (log.Contains("Failed to create license file") || log.Contains("Service STARTED"))
                     return;
                 Thread.Sleep(500);
             }
@@ -304,8 +305,9 @@ namespace PlantTools.Tests {
 
         [Fact]
         public void StartEndsAtTheLicenceFileThatThePlaceholderKeysCannotWrite() {
-            Assert.Contains("ERROR welriria.LicenseServer.ServiceCore - Failed to create license file: welriria/welririaLicenseManager/license.lic", _service.Log);
-            Assert.DoesNotContain("Service STARTED", _service.Log);
+            string log = _service.Log;
+            Assert.Contains("ERROR welriria.LicenseServer.ServiceCore - Failed to create license file: welriria/welririaLicenseManager/license.lic", log);
+            Assert.DoesNotContain("Service STARTED", log);
             Assert.False(File.Exists(_service.LicenseFile));
             var refused = Assert.Throws<WebException>(() => LicenseServiceInProcess.Send("GetServiceHostName"));
             Assert.Equal(WebExceptionStatus.ConnectFailure, refused.Status);
