@@ -81,6 +81,7 @@ namespace welriria.LicenseServer
         {
             // Keyed by full name, so loading the same assembly again overwrites its entry instead
             // of adding another.
+            if (args.LoadedAssembly.IsDynamic) return;
             _loadedDll[args.LoadedAssembly.FullName] = args.LoadedAssembly.CodeBase;
         }
 
