@@ -62,30 +62,64 @@ namespace FenroNor.PlantToolsCommon
 
         public static void Add(string appName, int appPid, string projectPath)
         {
-            // Every operation reloads the file, so entries written by other processes are seen,
-            // and stale ones are dropped.
-            var l = new ActiveProjects {Items = Load().Items};
-            // A duplicate entry is not added, and the file is not rewritten in that case.
-            if (l.Items.Any(o => o.AppName == appName && o.AppId == appPid && o.ProjectPath == projectPath))
-                return;
-            l.Items.Add(new ActiveProject {AppName = appName, AppId = appPid, ProjectPath = projectPath});
-            l.Save();
+            Locked(() =>
+            {
+                // Every operation reloads the file, so entries written by other processes are seen,
+                // and stale ones are dropped.
+                var l = new ActiveProjects {Items = Load().Items};
+                // A duplicate entry is not added, and the file is not rewritten in that case.
+                if (l.Items.Any(o => o.AppName == appName && o.AppId == appPid && o.ProjectPath == projectPath))
+                    return;
+                l.Items.Add(new ActiveProject {AppName = appName, AppId = appPid, ProjectPath = projectPath});
+                l.Save();
+            });
         }
 
         public static void Remove(string appName, int appPid, string projectPath)
         {
-            var l = new ActiveProjects {Items = Load().Items};
-            // Removing an absent entry changes nothing, but the pruned list is still saved.
-            l.Items.Remove(new ActiveProject {AppName = appName, AppId = appPid, ProjectPath = projectPath});
-            l.Save();
+            Locked(() =>
+            {
+                var l = new ActiveProjects {Items = Load().Items};
+                // Removing an absent entry changes nothing, but the pruned list is still saved.
+                l.Items.Remove(new ActiveProject {AppName = appName, AppId = appPid, ProjectPath = projectPath});
+                l.Save();
+            });
         }
 
         public static bool IsActive(string appName, string projectPath)
         {
-            var l = new ActiveProjects {Items = Load().Items};
-            // The process id is ignored here: any running tool with the same name and path counts
-            // as active.
-            return l.Items.Any(item => item.AppName == appName && item.ProjectPath == projectPath);
+            var active = false;
+            Locked(() =>
+            {
+                var l = new ActiveProjects {Items = Load().Items};
+                // The process id is ignored here: any running tool with the same name and path counts
+                // as active.
+                active = l.Items.Any(item => item.AppName == appName && item.ProjectPath == projectPath);
+            });
+            return active;
+        }
+
+        private static void Locked(Action action)
+        {
+            using (var mutex = new System.Threading.Mutex(false, Name))
+            {
+                try
+                {
+                    mutex.WaitOne();
+                }
+                catch (System.Threading.AbandonedMutexException)
+                {
+                    // The mutex is still acquired when a previous owner exited without releasing it.
+                }
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
+                }
+            }
         }
 
         private void Save()
