@@ -324,7 +324,9 @@ namespace FenroNor.PlantToolsCommon
                 case AutoCADVersion.v2022:
                     subPath = "2022";
                     break;
-                // v2021 has no case and throws, although GetAutoCADVersionFromInt can return it.
+                case AutoCADVersion.v2021:
+                    subPath = "2021";
+                    break;
                 case AutoCADVersion.v2020:
                     subPath = "2020";
                     break;
