@@ -36,7 +36,7 @@ namespace FenroNor.PlantToolsCommon
 
                 foreach (object o in Items)
                 {
-                    string s = o.ToString();
+                    string s = GetItemText(o);
                     int CurrentWidth = (int)Graphics.MeasureString(s, Font).Width + VertScrollBarWidth;
 
                     // The width only grows, so it never shrinks below the designer value or an
