@@ -100,7 +100,16 @@ namespace FenroNor.PlantToolsCommon
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     XmlSerializer deserializer = new XmlSerializer(typeof(T));
-                    T settings = (T)deserializer.Deserialize(fs);
+                    int supportedVersion = _settingsVersion;
+                    T settings;
+                    try
+                    {
+                        settings = (T)deserializer.Deserialize(fs);
+                    }
+                    finally
+                    {
+                        _settingsVersion = supportedVersion;
+                    }
                     fs.Close();
 
                     return settings;
