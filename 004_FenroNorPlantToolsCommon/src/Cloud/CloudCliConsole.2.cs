@@ -35,9 +35,9 @@ namespace FenroNor.PlantToolsCommon.Cloud
             if (_processSetups.ContainsKey(cloudAppProcessId))
                 throw new ArgumentException("A process setup is already done for this pid");
 
-            // The collaboration id token is removed before the whitespace check, so a null
-            // projectPath throws here rather than falling through to the null branch.
-            string projectPathNoGuid = projectPath.Replace(PlantToolsCommonCommand.Parameter_ProjectCollabID_String, string.Empty);
+            // The collaboration id token is removed before the whitespace check. A null
+            // projectPath stays null here and falls through to the null branch.
+            string projectPathNoGuid = projectPath?.Replace(PlantToolsCommonCommand.Parameter_ProjectCollabID_String, string.Empty);
 
             // A blank path is passed on as null. projectPathNoGuid is only normalised and is never
             // passed to the handler, which gets the original projectPath.
