@@ -448,7 +448,7 @@ namespace FenroNor.PlantToolsCommon.Cloud
 
             // A missing working folder is sent as an empty string.
             return (await Execute(appId, "DownloadProject", a360Hub, a360Project, docProject,
-                plantWorkingFolder ?? string.Empty, enforceWorkingFolder)).FirstOrDefault();
+                plantWorkingFolder ?? string.Empty, enforceWorkingFolder))?.FirstOrDefault();
         }
 
         public static async Task<string> DownloadVaultProject(int appId, string docProject, string localWorkspacePath,
@@ -457,13 +457,13 @@ namespace FenroNor.PlantToolsCommon.Cloud
             GrantCliProcessForegroundPermission(appId);
             return (await Execute(appId, "DownloadVaultProject", docProject, localWorkspacePath,
                                 vaultFolderPath))
-                .FirstOrDefault();
+                ?.FirstOrDefault();
         }
 
         public static async Task<bool> EnsureProjectLoggedIn(int appId, string projectPath)
         {
             GrantCliProcessForegroundPermission(appId);
-            string result = (await Execute(appId, "EnsureProjectLoggedIn", projectPath)).FirstOrDefault();
+            string result = (await Execute(appId, "EnsureProjectLoggedIn", projectPath))?.FirstOrDefault();
             // Only a result that parses as true counts, so null or any other text reads as false.
             return bool.TryParse(result, out bool loggedIn) && loggedIn;
         }
@@ -496,13 +496,13 @@ namespace FenroNor.PlantToolsCommon.Cloud
 
         public static async Task<bool> HasPTFilesOnServer(int appId, string projectPath)
         {
-            string result = (await Execute(appId, "HasPTFilesOnServer", projectPath)).FirstOrDefault();
+            string result = (await Execute(appId, "HasPTFilesOnServer", projectPath))?.FirstOrDefault();
             return bool.TryParse(result, out bool hasFiles) && hasFiles;
         }
 
         public static async Task<DocFileInfo> GetDocFileInfo(int appId, string projectPath, string filePathOrGuid)
         {
-            string[] result = await Execute(appId, "GetDocFileInfo", projectPath, filePathOrGuid);
+            string[] result = await Execute(appId, "GetDocFileInfo", projectPath, filePathOrGuid) ?? Array.Empty<string>();
 
             bool checkedOut;
             // The results are positional: [0] checked-out flag, [1] checked-out time, [2] machine,
@@ -586,29 +586,29 @@ namespace FenroNor.PlantToolsCommon.Cloud
 
         public static async Task<string> GetCheckedOutByUser(int appId, string projectPath, string filePathOrGuid)
         {
-            return (await Execute(appId, "GetCheckedOutByUser", projectPath, filePathOrGuid)).FirstOrDefault();
+            return (await Execute(appId, "GetCheckedOutByUser", projectPath, filePathOrGuid))?.FirstOrDefault();
         }
 
         public static async Task<string> GetCheckedOutTime(int appId, string projectPath, string filePathOrGuid)
         {
-            return (await Execute(appId, "GetCheckedOutTime", projectPath, filePathOrGuid)).FirstOrDefault();
+            return (await Execute(appId, "GetCheckedOutTime", projectPath, filePathOrGuid))?.FirstOrDefault();
         }
 
         public static async Task<bool> AvailableForCheckOut(int appId, string projectPath, string filePathOrGuid)
         {
-            string result = (await Execute(appId, "AvailableForCheckOut", projectPath, filePathOrGuid)).FirstOrDefault();
+            string result = (await Execute(appId, "AvailableForCheckOut", projectPath, filePathOrGuid))?.FirstOrDefault();
             return bool.TryParse(result, out bool availableForCheckOut) && availableForCheckOut;
         }
 
         public static async Task<bool> IsFileCheckedOutByMe(int appId, string projectPath, string filePathOrGuid)
         {
-            string result = (await Execute(appId, "IsFileCheckedOutByMe", projectPath, filePathOrGuid)).FirstOrDefault();
+            string result = (await Execute(appId, "IsFileCheckedOutByMe", projectPath, filePathOrGuid))?.FirstOrDefault();
             return bool.TryParse(result, out bool isCheckedOutByMe) && isCheckedOutByMe;
         }
 
         public static async Task<bool> FileExistsOnServer(int appId, string projectPath, string filePath)
         {
-            string result = (await Execute(appId, "FileExistsOnServer", projectPath, filePath)).FirstOrDefault();
+            string result = (await Execute(appId, "FileExistsOnServer", projectPath, filePath))?.FirstOrDefault();
             return bool.TryParse(result, out bool exists) && exists;
         }
 
@@ -617,13 +617,13 @@ namespace FenroNor.PlantToolsCommon.Cloud
         /// </summary>
         public static async Task<bool> IsFileOrphanedOnServer(int appId, string projectPath, string cloudFolderPath, string fileName)
         {
-            string result = (await Execute(appId, "IsFileOrphanedOnServer", projectPath, cloudFolderPath, fileName)).FirstOrDefault();
+            string result = (await Execute(appId, "IsFileOrphanedOnServer", projectPath, cloudFolderPath, fileName))?.FirstOrDefault();
             return bool.TryParse(result, out bool orphaned) && orphaned;
         }
 
         public static async Task<bool> ExistsInMisc(int appId, string projectPath, string filePath)
         {
-            string result = (await Execute(appId, "ExistsInMisc", projectPath, filePath)).FirstOrDefault();
+            string result = (await Execute(appId, "ExistsInMisc", projectPath, filePath))?.FirstOrDefault();
             return bool.TryParse(result, out bool exists) && exists;
         }
 
@@ -639,7 +639,7 @@ namespace FenroNor.PlantToolsCommon.Cloud
 
         public static async Task<string> GetCurrentUserCacheCheckOutStatus(int appId)
         {
-            return (await Execute(appId, "GetCurrentUserCacheCheckOutStatus")).FirstOrDefault();
+            return (await Execute(appId, "GetCurrentUserCacheCheckOutStatus"))?.FirstOrDefault();
         }
 
         public static async Task CheckOutCurrentUserCache(int appId)
