@@ -58,15 +58,12 @@ namespace DevExpress.XtraGrid
         }
 
 
-        /// <summary>The rows' source. Setting the same list again shows its current content.</summary>
-        public new object DataSource
+        /// <summary>Shows the current content of the rows' source.</summary>
+        public void RefreshDataSource()
         {
-            get { return base.DataSource; }
-            set
-            {
-                if (ReferenceEquals(base.DataSource, value)) base.DataSource = null;
-                base.DataSource = value;
-            }
+            var source = DataSource;
+            DataSource = null;
+            DataSource = source;
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)

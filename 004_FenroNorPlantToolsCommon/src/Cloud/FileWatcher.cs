@@ -142,11 +142,12 @@ public class FileWatcher : XtraFormWithHelpButton
 
             LogEntry newLogEntryContent = new() { Timestamp = timestamp, Text = content };
 
-            // The same list is reassigned so the grid picks up the new row; columns are rebuilt
-            // because they are created from LogEntry's properties.
+            // The grid's data source is refreshed so it picks up the new row added to the same
+            // list; columns are rebuilt because they are created from LogEntry's properties.
             List<LogEntry> parsedResult = (List<LogEntry>)logGrid.DataSource;
             parsedResult.Add(newLogEntryContent);
             logGrid.DataSource = parsedResult;
+            logGrid.RefreshDataSource();
             CustomizeColumns();
             gridView1.MoveLast();
         }));
