@@ -162,12 +162,26 @@ namespace FenroNor.PlantToolsCommon.Cloud
 
             OnOperationStarted(PlantToolsResources.PlantCloud_LoadingProjects);
 
-            if (StartAutoCADConsole != null)
+            string[] response;
+            try
             {
-                await StartAutoCADConsole();
-            }
+                if (StartAutoCADConsole != null)
+                {
+                    await StartAutoCADConsole();
+                }
 
-            var response = await GetVaultProjects(_appId);
+                response = await GetVaultProjects(_appId);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(
+                    "Error loading Vault projects: " + ex.Message,
+                    "Error",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+                OnOperationCompleted();
+                return;
+            }
             // A null response counts as no projects, so Open stays disabled.
             if (response == null)
                 response = new string[0];
@@ -254,7 +268,7 @@ namespace FenroNor.PlantToolsCommon.Cloud
         private async void GridViewProjects_DoubleClick(object sender, EventArgs e)
         {
             var info = m_gridViewProjects.CalcHitInfo(m_gridControlProjects.PointToClient(Control.MousePosition));
-            if (info.InRow)
+            if (info.InRow && m_btnOpen.Enabled)
                 await OpenSelectedProject();
         }
 
