@@ -26,7 +26,7 @@ namespace FenroNor.PlantToolsCommon
                 decryptRSA.FromXmlString(privateKey);
                 byte[] inputBytes = Convert.FromBase64String(encryptedText);
                 byte[] rsaDecryptedData = decryptRSA.Decrypt(inputBytes, false);
-                return Encoding.ASCII.GetString(rsaDecryptedData);
+                return Encoding.UTF8.GetString(rsaDecryptedData);
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ namespace FenroNor.PlantToolsCommon
             {
                 var encryptRSA = new RSACryptoServiceProvider();
                 encryptRSA.FromXmlString(publicKey);
-                byte[] inputBytes = new ASCIIEncoding().GetBytes(text);
+                byte[] inputBytes = Encoding.UTF8.GetBytes(text);
                 byte[] rsaEncryptedData = encryptRSA.Encrypt(inputBytes, false);
                 return Convert.ToBase64String(rsaEncryptedData);
             }
