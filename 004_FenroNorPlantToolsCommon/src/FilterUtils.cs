@@ -287,9 +287,9 @@ namespace FenroNor.PlantToolsCommon
                 if ((value != null) && (value != DBNull.Value))
                 {
                     double doubleValue = (double)value;
-                    // The double is formatted with the current culture. Under a culture that uses
-                    // a comma as the decimal mark, the number is written with a comma.
-                    filter = string.Format("(([{0}] IS NOT NULL) AND ([{0}]={1}))", fieldName, doubleValue);
+                    // The double is formatted with the invariant culture, so the decimal mark is
+                    // always a period.
+                    filter = string.Format(CultureInfo.InvariantCulture, "(([{0}] IS NOT NULL) AND ([{0}]={1}))", fieldName, doubleValue);
                 }
                 else
                 {
@@ -317,7 +317,7 @@ namespace FenroNor.PlantToolsCommon
                 }
 
             }
-            else if (value == null)
+            else if ((value == null) || (value == DBNull.Value))
             {
                 filter = string.Format("([{0}] IS NULL)", fieldName);
             }
@@ -403,11 +403,11 @@ namespace FenroNor.PlantToolsCommon
                     double doubleValue = (double)value;
                     if (filterBySelection)
                     {
-                        filter = string.Format("([{0}]={1})", fieldName, doubleValue);
+                        filter = string.Format(CultureInfo.InvariantCulture, "([{0}]={1})", fieldName, doubleValue);
                     }
                     else
                     {
-                        filter = string.Format("([{0}]<>{1})", fieldName, doubleValue);
+                        filter = string.Format(CultureInfo.InvariantCulture, "([{0}]<>{1})", fieldName, doubleValue);
                     }
                 }
                 else
