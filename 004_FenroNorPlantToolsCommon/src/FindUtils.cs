@@ -105,7 +105,7 @@ namespace FenroNor.PlantToolsCommon
 
             if(findInfo.UsingWildcards)
             {
-                string wildcard = WildcardToRegex(findInfo.FindString);
+                string wildcard = WildcardToRegex(findInfo.FindString ?? string.Empty);
                 RegexOptions regexOptions;
                
                 if(findInfo.MatchCase)
