@@ -484,10 +484,10 @@ string mainInstruction, short formWidth, string content, GenericDialogIcons main
             GenericDialogButtons buttons, string footer, GenericDialogIcons footerIcon,
             bool useVerificationFlag, Dictionary<GenericDialogButtonKey, string> buttonTexts = null)
         {
-            // This width variant passes GenericDialogIcons.Information as the main icon. The
+            // This width variant passes GenericDialogIcons.None as the main icon. The
             // expanded info is null.
             return ShowMessageBox(-9, formWidth, owner, null,
-                mainInstruction, content, buttons, GenericDialogIcons.Information, null, footer,
+                mainInstruction, content, buttons, GenericDialogIcons.None, null, footer,
                 footerIcon, useVerificationFlag, SkipReminderFlagDefinition.SkipReminderFlag.None, false, buttonTexts, true);
         }
 
