@@ -262,7 +262,7 @@ public partial class GenericDialog
                     $"{n}{Environment.NewLine}" +
                     $"    Assembly Version: {name.Version}{Environment.NewLine}" +
                     $"    Details: {name.FullName}{Environment.NewLine}" +
-                    $"    CodeBase: {ass.Location}{Environment.NewLine}" +
+                    $"    CodeBase: {(ass.IsDynamic ? string.Empty : ass.Location)}{Environment.NewLine}" +
                     $"{separatorLine}{Environment.NewLine}";
 
             }
