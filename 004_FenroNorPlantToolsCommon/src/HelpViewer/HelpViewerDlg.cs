@@ -341,6 +341,11 @@ namespace FenroNor.PlantToolsCommon.HelpViewer
             {
                 // Invalid link -> nothing is shown
             }
+            catch (Exception ex)
+            {
+                // Navigation or browser initialization failed -> nothing is shown
+                Log.Error("Help viewer could not show link: " + helpLink, ex);
+            }
         }
 
         /// <summary>
