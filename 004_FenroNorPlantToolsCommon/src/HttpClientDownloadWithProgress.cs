@@ -173,6 +173,10 @@ namespace FenroNor.PlantToolsCommon
             {
                 _timer?.Stop();
                 _timer = null;
+                if (_httpClient != null)
+                {
+                    throw;
+                }
             }
         }
 
@@ -214,7 +218,7 @@ namespace FenroNor.PlantToolsCommon
 
         public string TotalReceived => StrFormatByteSize(TotalBytesReceived);
 
-        public TimeSpan ElapsedTimeSpan => _timer.Elapsed;
+        public TimeSpan ElapsedTimeSpan => _timer?.Elapsed ?? TimeSpan.Zero;
 
         public double ElapsedTimeInSeconds => ElapsedTimeSpan.TotalSeconds;
 
