@@ -36,8 +36,9 @@ namespace FenroNor.PlantToolsCommon
             using (Bitmap tmp = new Bitmap(path))
             {
                 // Keeps the source pixel format. Indexed formats cannot be used here, because
-                // Graphics.FromImage throws for them.
-                ret = new Bitmap(tmp.Width, tmp.Height, tmp.PixelFormat);
+                // Graphics.FromImage throws for them, so they become 32bpp ARGB.
+                ret = new Bitmap(tmp.Width, tmp.Height,
+                    (tmp.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : tmp.PixelFormat);
                 using (var gr = Graphics.FromImage(ret))
                 {
                     gr.DrawImage(tmp, Point.Empty);
@@ -64,7 +65,8 @@ namespace FenroNor.PlantToolsCommon
             {
                 using (Bitmap tmp = new Bitmap(stream))
                 {
-                    ret = new Bitmap(tmp.Width, tmp.Height, tmp.PixelFormat);
+                    ret = new Bitmap(tmp.Width, tmp.Height,
+                        (tmp.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : tmp.PixelFormat);
                     using (var g = Graphics.FromImage(ret))
                     {
                         g.DrawImage(tmp, Point.Empty);
