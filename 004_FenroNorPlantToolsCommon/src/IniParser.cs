@@ -178,9 +178,9 @@ namespace FenroNor.PlantToolsCommon
         private string GetResolvedValue(IniSection section, string name)
         {
             string value = this.GetValueInternal(section, name);
-            // The loop only stops once a pass leaves no "$(" or no ")" in the string. If a ")"
-            // comes only before the "$(", nothing is replaced and the loop keeps going.
-            while (value.Contains(VariableStart) && value.Contains(VariableEnd))
+            // The loop stops once a pass leaves no "$(" or no ")" in the string. If a ")"
+            // comes only before the "$(", nothing can be replaced and the loop ends.
+            while (value != null && value.Contains(VariableStart) && value.Contains(VariableEnd))
             {
                 int start = 0;
                 int end = 0;
@@ -188,6 +188,10 @@ namespace FenroNor.PlantToolsCommon
                 if (start != -1)
                 {
                     end = value.IndexOf(VariableEnd, start);
+                    if (end == -1)
+                    {
+                        break;
+                    }
 
                     if (start != -1 && end != -1 && start < end)
                     {
