@@ -107,8 +107,9 @@ namespace FenroNor.PlantToolsCommon
             }
             catch (Exception exception)
             {
-                // Errors go only to the console, so the caller is never told that writing failed.
+                // Errors are written to the console and then passed on to the caller.
                 Console.WriteLine(exception.Message);
+                throw;
             }
             finally
             {
