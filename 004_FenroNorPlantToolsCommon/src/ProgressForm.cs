@@ -113,6 +113,10 @@ namespace FenroNor.PlantToolsCommon
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
+        }
         if (disposing && components != null)
         {
             components.Dispose();
