@@ -549,7 +549,7 @@ namespace FenroNor.PlantToolsCommon
                     {
                         // SaveBoolSetting writes a DWORD 1 or 0, and Convert.ToBoolean turns any
                         // nonzero number into true.
-                        object valBool = subKey.GetValue(name, false);
+                        object valBool = subKey.GetValue(name, null);
                         if (valBool != null)
                         {
                             isFromReg = true;
@@ -599,7 +599,7 @@ namespace FenroNor.PlantToolsCommon
                     RegistryKey subKey = rKey.OpenSubKey(key);
                     if (subKey != null)
                     {
-                        object valBool = subKey.GetValue(name, false);
+                        object valBool = subKey.GetValue(name, null);
                         if (valBool != null)
                         {
                             isFromReg = true;
