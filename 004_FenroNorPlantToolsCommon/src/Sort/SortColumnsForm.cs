@@ -343,6 +343,10 @@ namespace FenroNor.PlantToolsCommon.Sort
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
