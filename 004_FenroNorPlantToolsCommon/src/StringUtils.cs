@@ -436,12 +436,13 @@ namespace FenroNor.PlantToolsCommon
     private static string SortableSizeKey(string sizeKey)
     {
       string s = string.Empty;
+      int index = 0;
       try
       {
         var matches = _checkForUSSize.Match(sizeKey);
-        // Only the first match is converted, and Replace then swaps every occurrence of that text
-        // in the key.
+        // Only the first match is converted, and only at the position where it was found.
         s = matches.Groups["USSize"].Value.TrimEnd(new char[] { '"' });
+        index = matches.Groups["USSize"].Index;
       }
       catch (ArgumentException)
       {
@@ -450,7 +451,7 @@ namespace FenroNor.PlantToolsCommon
 
       if (!string.IsNullOrEmpty(s))
       {
-        return sizeKey.Replace(s, InchToDecimal(s));
+        return sizeKey.Remove(index, s.Length).Insert(index, InchToDecimal(s));
       }
       else
       {
