@@ -70,17 +70,19 @@ namespace FenroNor.PlantToolsCommon
 
     private void OnTimerCallback(Object sender)
     {
+      AsyncOperation op;
       lock (m_janitor)
       {
         // Clearing the flag before posting lets an Elapsed handler call Start again.
         m_started = false;
+        op = m_asynOp;
+        m_asynOp = null;
       }
 
       try
       {
-        m_asynOp.PostOperationCompleted(new System.Threading.SendOrPostCallback(this.NotifyElapsedEvent), null);
-        // The operation can complete only once, so it is dropped after posting.
-        m_asynOp = null;
+        // The operation can complete only once, so it is dropped before posting.
+        op.PostOperationCompleted(new System.Threading.SendOrPostCallback(this.NotifyElapsedEvent), null);
       }
       catch
       {
