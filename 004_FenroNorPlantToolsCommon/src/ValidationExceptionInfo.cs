@@ -236,6 +236,7 @@ namespace FenroNor.PlantToolsCommon
     {
       if (disposing)
       {
+        PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
         if (components != null)
         {
           components.Dispose();
