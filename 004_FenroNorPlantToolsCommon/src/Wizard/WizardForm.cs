@@ -549,6 +549,11 @@ namespace FenroNor.PlantToolsCommon.Wizard
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
+            }
+
             if (disposing && components != null)
             {
                 components.Dispose();
