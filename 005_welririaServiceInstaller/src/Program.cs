@@ -33,10 +33,12 @@ namespace welriria.ServiceInstaller {
                 };
 
                 service.Start();
-                // Waits at most 100000 ms (100 s); the result of the wait and the tool's exit code
-                // are not checked, so 0 is returned even on timeout or tool failure.
-                service.WaitForExit(1000 * 100);
-                return 0;
+                // Waits at most 100000 ms (100 s); a timeout maps to -2, otherwise the tool's exit
+                // code is returned.
+                if (!service.WaitForExit(1000 * 100)) {
+                    return -2;
+                }
+                return service.ExitCode;
             }
             catch (Exception) {
                 // Any exception, such as a bad path or a failed start, maps to -2.
