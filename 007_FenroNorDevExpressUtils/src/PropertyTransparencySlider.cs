@@ -347,10 +347,26 @@ namespace FenroNor.DevExpressUtils
             {
                 this.MouseLeave -= this.OnPropertyTransparencySlider_MouseLeave;
                 this.MouseLeave += this.OnPropertyTransparencySlider_MouseLeave;
+                this.SetChildMouseLeave(this.Controls, true);
 
                 this._isInEditMode = false;
 
                 this.SetValue(TransparencyMode.Value, 0, onHover: true);
+            }
+        }
+
+        private void SetChildMouseLeave(Control.ControlCollection controls, bool subscribe)
+        {
+            foreach (Control child in controls)
+            {
+                child.MouseLeave -= this.OnPropertyTransparencySlider_MouseLeave;
+
+                if (subscribe)
+                {
+                    child.MouseLeave += this.OnPropertyTransparencySlider_MouseLeave;
+                }
+
+                this.SetChildMouseLeave(child.Controls, subscribe);
             }
         }
 
@@ -365,6 +381,7 @@ namespace FenroNor.DevExpressUtils
                     this._isNoneHovered = false;
 
                     this.MouseLeave -= this.OnPropertyTransparencySlider_MouseLeave;
+                    this.SetChildMouseLeave(this.Controls, false);
 
                     // The handler unsubscribes itself above, so the revert to the unset view runs
                     // once per hover.
