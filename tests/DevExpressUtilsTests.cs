@@ -275,9 +275,9 @@ namespace PlantTools.Tests {
                 tree.FindNow("");                                                 // empty text clears
                 Assert.Equal(new[] { "start", "cleared", "start", "cleared" }, events);
 
-                Assert.False(tree.ExpandTreeBeforeSearch);                        // the toggle in the panel holds it
-                Part<ToggleSwitchTextInside>(panel).IsOn = true;
-                Assert.True(tree.ExpandTreeBeforeSearch);
+                Assert.True(tree.ExpandTreeBeforeSearch);                         // the toggle in the panel holds it
+                Part<ToggleSwitchTextInside>(panel).IsOn = false;
+                Assert.False(tree.ExpandTreeBeforeSearch);
                 tree.UseOnOffToggle = false;
                 Assert.DoesNotContain(All(panel), c => c is ToggleSwitchTextInside);
             }

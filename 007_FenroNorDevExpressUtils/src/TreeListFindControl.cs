@@ -38,7 +38,7 @@ namespace FenroNor.DevExpressUtils
 
 		private TreeListFind_FindControl _treeListFindControl;
 		internal object _findPanelMruItems;
-		private bool _expandTreeBeforeSearch;
+		private bool _expandTreeBeforeSearch = true;
 		private Dictionary<string, TreeListNode> _nodeIds;
 		private PaletteColors _colors;
 
