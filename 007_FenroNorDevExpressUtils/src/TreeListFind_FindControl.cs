@@ -215,8 +215,7 @@ namespace FenroNor.DevExpressUtils
 			_ownerTreeList.RaiseSearchStarting();
 			
 			// Remembers which nodes were expanded and selected, expands everything, then restores
-			// the saved expanded nodes and selection. Collapsing inside the restore undoes the
-			// full expansion.
+			// the saved selection while keeping every node expanded.
 			if (ExpandTreeBeforeSearch)
 			{
 				var treeState = new TreeNodesState();
@@ -226,7 +225,8 @@ namespace FenroNor.DevExpressUtils
 				treeState.SelectedNode = selectedNode;
 
 				_ownerTreeList.ExpandAll();
-				_ownerTreeList.SetTreeExpandedAndSelectedNodes(treeState.ExpandedNodes, treeState.SelectedNode);
+				_ownerTreeList.GetTreeExpandedAndSelectedNodes(out var allExpandedNodes, out _);
+				_ownerTreeList.SetTreeExpandedAndSelectedNodes(allExpandedNodes, treeState.SelectedNode);
 			}
 
 			if (_findControlMRUEdit != null)
