@@ -355,8 +355,8 @@ namespace FenroNor.ElriTor
         }
 
         /// <summary>
-        /// Hashes ValueObject, which Compare does not check, so two equal objects with different
-        /// value objects can hash differently.
+        /// Hashes only what Compare checks: the string Value, not ValueObject, so two equal objects
+        /// with different value objects hash alike.
         /// </summary>
         public override int GetHashCode()
         {
@@ -377,8 +377,6 @@ namespace FenroNor.ElriTor
                      (string.IsNullOrEmpty(this.Description) ? 0 : this.Description.GetHashCode());
             result = result * 3 ^
                      (string.IsNullOrEmpty(this.Value) ? 0 : this.Value.GetHashCode());
-
-            result = result * 3 ^ (this.ValueObject == null ? 0 : this.ValueObject.GetHashCode());
 
             result = result * 3 ^
                      (string.IsNullOrEmpty(this.ContentType) ? 0 : this.ContentType.GetHashCode());
