@@ -90,7 +90,14 @@ namespace FenroNor.ElriTor
           //  A value like: '1/2" 
           //  A value like: '1 1/2" == > value=1, then value+=1/2
           //  A value like: '0 1/2" == > value=0, then value+=1/2
-          return FractionToDouble(newValue);
+          try
+          {
+            return FractionToDouble(newValue);
+          }
+          catch (FormatException)
+          {
+            return Double.MinValue;
+          }
         }
 
         // If the marker-stripped text fails to parse, the original text is tried next, and
@@ -168,7 +175,7 @@ namespace FenroNor.ElriTor
         }
       }
 
-      return result;
+      throw new FormatException("Invalid fraction: " + fraction);
     }
   }
 }
