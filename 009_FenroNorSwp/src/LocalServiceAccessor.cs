@@ -92,7 +92,7 @@ namespace FenroNor.Swp
                     RegistryKey system = Registry.LocalMachine.OpenSubKey("System");
                     RegistryKey currentControlSet = system.OpenSubKey("CurrentControlSet");
                     RegistryKey services = currentControlSet.OpenSubKey("Services");
-                    RegistryKey thisService = services.OpenSubKey(ServiceName, true);
+                    RegistryKey thisService = services.OpenSubKey(ServiceName);
                     string path;
                     // the subkey and/or the value might not exist
                     path = thisService.GetValue("ImagePath") as string;
@@ -124,6 +124,7 @@ namespace FenroNor.Swp
             {
                 try
                 {
+                    m_controller.Refresh();
                     ServiceControllerStatus status = m_controller.Status;
                     return (status == ServiceControllerStatus.Running);
                 }
