@@ -718,7 +718,7 @@ namespace FenroNor.Swp
 
                                     var response = new GetServiceHostNamePLSResponse(responseString);
                                     ServiceHostName = response.HostName;
-                                    Log.Info("[CheckServiceHostName] - service host name: " + ServiceHostName);
+                                    Log.Info("[CheckServiceHostName] - service host name: " + _serviceHostName);
                                 }
                                 break;
                             default:
