@@ -259,7 +259,15 @@ namespace FenroNor.Swp
         /// </summary>
         private void OnUpdateForm_Shown (object sender, EventArgs e)
         {
+            _updateManager.StateChangedEvent -= OnUpdateMng_StateChanged;
+            _updateManager.StateChangedEvent += OnUpdateMng_StateChanged;
             UpdateFields ();
+        }
+
+        protected override void OnFormClosed (FormClosedEventArgs e)
+        {
+            _updateManager.StateChangedEvent -= OnUpdateMng_StateChanged;
+            base.OnFormClosed (e);
         }
 
         protected override void Dispose (bool disposing)
