@@ -166,6 +166,10 @@ namespace welriria.LicenseManager
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();

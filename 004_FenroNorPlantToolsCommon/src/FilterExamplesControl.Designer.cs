@@ -24,6 +24,9 @@ namespace FenroNor.PlantToolsCommon
         /// Nettoyage des ressources utilisées.
         /// </summary>
         protected override void Dispose(bool disposing) {
+            if (disposing) {
+                PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
+            }
             if (disposing && (components != null)) {
                 components.Dispose();
             }

@@ -272,6 +272,10 @@ namespace FenroNor.Swp
 
         protected override void Dispose (bool disposing)
         {
+            if (disposing)
+            {
+                PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= this.OnCurrentLanguageChanged;
+            }
             if (disposing && components != null)
             {
                 components.Dispose ();

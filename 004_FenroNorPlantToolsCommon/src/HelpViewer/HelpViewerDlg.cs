@@ -608,6 +608,10 @@ namespace FenroNor.PlantToolsCommon.HelpViewer
         /// <param name="disposing">Dispose from managed code</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                PlantToolResources.PlantToolResources.PlantToolsLanguageChanged -= OnCurrentLanguageChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
