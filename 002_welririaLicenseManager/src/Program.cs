@@ -91,6 +91,7 @@ namespace welriria.LicenseManager
         private static void AssemblyLoadEventHandler(object sender, AssemblyLoadEventArgs args)
         {
             // Keyed by full assembly name, so loading the same name again overwrites its location.
+            if (args.LoadedAssembly.IsDynamic) return;
             _loadedDll[args.LoadedAssembly.FullName] = args.LoadedAssembly.CodeBase;
         }
     }
