@@ -211,6 +211,7 @@ namespace FenroNor.PlantToolsCommon.Tests
             Assert.Equal(AutoCADVersion.v2024, AutoCADVersionHelper.GetVersionFromMajor(new Version(24, 3, 1)));
             Assert.Equal(AutoCADVersion.v2023, AutoCADVersionHelper.GetAutoCADVersionFromString("Plant 3D 2023"));
             Assert.Throws<ArgumentOutOfRangeException>(() => AutoCADVersionHelper.GetAutoCADVersionFromString("Plant 3D"));
+            Assert.Equal("2021", AutoCADVersionHelper.GetGlobalLibAutoCADVersionSubPath(AutoCADVersion.v2021));
 
             string app = "CommonTests_" + Guid.NewGuid().ToString("N");
             string project = WriteFile("Project.xml", "<Project/>");
@@ -394,12 +395,17 @@ namespace FenroNor.PlantToolsCommon.Tests
                 "; comment",
                 "root=C:\\p",
                 "bin=$(root)\\bin",
-                "tools=$(bin)\\tools");
+                "tools=$(bin)\\tools",
+                "odd=a)b$(c");
             var parser = new IniParser(ini);
 
             Assert.True(parser.HasSection("Paths"));
             Assert.Equal("$(bin)\\tools", parser.GetValue("Paths", "tools"));
             Assert.Equal("C:\\p\\bin\\tools", parser.GetResolvedValue("Paths", "tools"));
+            // A ")" only before the "$(" names no variable: the value comes back as it is, at once.
+            var odd = System.Threading.Tasks.Task.Run(() => parser.GetResolvedValue("Paths", "odd"));
+            Assert.True(odd.Wait(5000));
+            Assert.Equal("a)b$(c", odd.Result);
             Assert.Null(parser.TryGetValue("Paths", "missing"));
             Assert.Null(parser.TryGetResolvedValue("Nope", "root"));
             Assert.Throws<IniParserException>(() => parser.GetValue("Paths", "missing"));
@@ -501,6 +507,8 @@ namespace FenroNor.PlantToolsCommon.Tests
             Assert.Equal(info, back);
             Assert.Equal("jane", back.User);
             Assert.NotEqual(LockingInfo.Current, back);
+            // The caller must learn that no lock file was written.
+            Assert.ThrowsAny<IOException>(() => info.ToXmlFile(Path.Combine(_dir, "missing", "lock.xml")));
         }
 
         [Fact]
@@ -521,6 +529,20 @@ namespace FenroNor.PlantToolsCommon.Tests
             Assert.Equal("(a) OR (b)", FilterUtils.CombineFilters("a", "b", "OR"));
             Assert.Equal("(IsNull(Name,'') LIKE 'P*')", FilterUtils.CreateFilterFromUserInput(typeof(string), "Name", "LIKE 'P*'"));
             Assert.Equal("(IsNull(Size, -2147483648) > 5)", FilterUtils.CreateFilterFromUserInput(typeof(int), "Size", "> 5"));
+
+            // Filter by selection: the number keeps its period under a comma culture, and DBNull means no value.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal("(([Size] IS NOT NULL) AND ([Size]=1.5))", FilterUtils.CreateFilterFromValue(typeof(double), "Size", 1.5, true));
+                Assert.Equal("([Size]<>1.5)", FilterUtils.CreateFilterFromValueForDevExpress(typeof(double), "Size", 1.5, false));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal("([Changed] IS NULL)", FilterUtils.CreateFilterFromValue(typeof(DateTime), "Changed", DBNull.Value, true));
         }
 
         [Fact]

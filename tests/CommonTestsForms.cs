@@ -321,7 +321,7 @@ namespace FenroNor.PlantToolsCommon.Tests
         }
 
         [Fact]
-        public void ImageProcessing_CreateTransparentBitmap_DrawsWithTheGivenOpacity()
+        public void ImageProcessing_LoadsPalettedImagesAndDrawsWithTheGivenOpacity()
         {
             using (var source = new System.Drawing.Bitmap(8, 8))
             {
@@ -330,6 +330,17 @@ namespace FenroNor.PlantToolsCommon.Tests
                 {
                     Assert.InRange(bitmap.GetPixel(4, 4).A, 60, 68);
                 }
+            }
+            // An image with a palette loads too.
+            string gif = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".gif");
+            try
+            {
+                using (var indexed = new System.Drawing.Bitmap(8, 8, System.Drawing.Imaging.PixelFormat.Format8bppIndexed)) indexed.Save(gif, System.Drawing.Imaging.ImageFormat.Gif);
+                using (var loaded = ImageProcessing.LoadImageSafeMode(gif)) Assert.Equal(8, loaded.Width);
+            }
+            finally
+            {
+                System.IO.File.Delete(gif);
             }
         }
     }
