@@ -214,19 +214,15 @@ namespace FenroNor.DevExpressUtils
 
 			_ownerTreeList.RaiseSearchStarting();
 			
-			// Remembers which nodes were expanded and selected, expands everything, then restores
-			// the saved selection while keeping every node expanded.
+			// Remembers the selected node, expands everything, then restores that selection while
+			// keeping every node expanded.
 			if (ExpandTreeBeforeSearch)
 			{
-				var treeState = new TreeNodesState();
-
-				_ownerTreeList.GetTreeExpandedAndSelectedNodes(out var expandedNodes, out var selectedNode);
-				treeState.ExpandedNodes = expandedNodes;
-				treeState.SelectedNode = selectedNode;
+				_ownerTreeList.GetTreeExpandedAndSelectedNodes(out _, out var selectedNode);
 
 				_ownerTreeList.ExpandAll();
 				_ownerTreeList.GetTreeExpandedAndSelectedNodes(out var allExpandedNodes, out _);
-				_ownerTreeList.SetTreeExpandedAndSelectedNodes(allExpandedNodes, treeState.SelectedNode);
+				_ownerTreeList.SetTreeExpandedAndSelectedNodes(allExpandedNodes, selectedNode);
 			}
 
 			if (_findControlMRUEdit != null)
