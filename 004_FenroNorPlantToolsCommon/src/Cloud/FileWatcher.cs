@@ -146,7 +146,6 @@ public class FileWatcher : XtraFormWithHelpButton
             // list; columns are rebuilt because they are created from LogEntry's properties.
             List<LogEntry> parsedResult = (List<LogEntry>)logGrid.DataSource;
             parsedResult.Add(newLogEntryContent);
-            logGrid.DataSource = parsedResult;
             logGrid.RefreshDataSource();
             CustomizeColumns();
             gridView1.MoveLast();
