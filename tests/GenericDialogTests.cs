@@ -62,9 +62,11 @@ namespace PlantTools.Tests {
                 (() => GenericDialog.ShowYNCQuestion(id + 6, "yes, no or cancel", "content"), DialogResult.No),
                 (() => GenericDialog.ShowGenericDialog(id + 7, mainInstruction: "generic", buttons: GenericDialogButtons.OKCancel), DialogResult.Cancel),
             };
+            var shown = new List<GenericDialogForm>();
             try {
                 foreach (var c in cases)
-                    Assert.Equal(c.press, Answer(c.show, f => Press(f, c.press)));
+                    Assert.Equal(c.press, Answer(c.show, f => Press(f, c.press), shown));
+                Assert.Equal(GenericDialogIcons.Information, shown[3].MainIcon);
             } finally {
                 for (int i = 1; i <= 7; i++) DoNotShowAgainFlagDialogResultStorage.Remove(id + i);
             }

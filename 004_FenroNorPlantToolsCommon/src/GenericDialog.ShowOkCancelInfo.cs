@@ -6,7 +6,7 @@ namespace FenroNor.PlantToolsCommon;
 public partial class GenericDialog
 {
     /// <summary>
-    /// Shows an OK/Cancel dialog with a Warning icon, whatever footerIcon is, and records the
+    /// Shows an OK/Cancel dialog with an Information icon, whatever footerIcon is, and records the
     /// answer under dialogID. dialogID -9 is the slot that every overload without an ID uses. A
     /// formWidth of exactly -1 means FormWidth is used, and any other value, including other
     /// negatives, goes to the form as given. A null or empty title falls back to OverallTitle.
@@ -39,7 +39,7 @@ public partial class GenericDialog
         // The caller name tells the form which entry point created it. The button set is always Ok
         // | Cancel here.
         GenericDialogForm verificationDialog = new GenericDialogForm(dialogID, String.IsNullOrEmpty(title) ? OverallTitle : title, mainInstruction, content, 
-            GenericDialogButtons.OKCancel, GenericDialogIcons.Warning, dllString, footer, footerIcon, useVerificationFlag,
+            GenericDialogButtons.OKCancel, GenericDialogIcons.Information, dllString, footer, footerIcon, useVerificationFlag,
             null, 0, null, 0, useToolWindowOnXP: UseToolWindowStyle, formWidth: formWidth == -1 ? FormWidth : formWidth, playSystemSounds: PlaySystemSounds, formIcon: _imageFormIcon, formImage: _imageFormImage, skipReminder: skipReminder,
             reduceSkipReminder: reduceSkipReminder, buttonTexts: buttonTexts, showDialogKey: "ShowOkCancelInfo");
 
