@@ -189,6 +189,8 @@ namespace FenroNor.PlantToolsCommon
                     return PlantToolResources.Resources.PlantToolsResources.V2023;
                 case AutoCADVersion.v2022:
                     return PlantToolResources.Resources.PlantToolsResources.V2022;
+                case AutoCADVersion.v2021:
+                    return PlantToolResources.Resources.PlantToolsResources.V2021;
                 case AutoCADVersion.v2020:
                     return PlantToolResources.Resources.PlantToolsResources.V2020;
                 case AutoCADVersion.v2019:

@@ -1484,6 +1484,12 @@ namespace FenroNor.PlantToolResources.Resources {
             }
         }
         
+        public static string V2021 {
+            get {
+                return ResourceManager.GetString("V2021", resourceCulture);
+            }
+        }
+        
         public static string V2022 {
             get {
                 return ResourceManager.GetString("V2022", resourceCulture);
