@@ -212,6 +212,7 @@ namespace FenroNor.PlantToolsCommon.Tests
             Assert.Equal(AutoCADVersion.v2023, AutoCADVersionHelper.GetAutoCADVersionFromString("Plant 3D 2023"));
             Assert.Throws<ArgumentOutOfRangeException>(() => AutoCADVersionHelper.GetAutoCADVersionFromString("Plant 3D"));
             Assert.Equal("2021", AutoCADVersionHelper.GetGlobalLibAutoCADVersionSubPath(AutoCADVersion.v2021));
+            Assert.Equal("2021", AutoCADVersionHelper.GetAutoCADVersionDisplayName(AutoCADVersion.v2021));
 
             string app = "CommonTests_" + Guid.NewGuid().ToString("N");
             string project = WriteFile("Project.xml", "<Project/>");
@@ -265,6 +266,13 @@ namespace FenroNor.PlantToolsCommon.Tests
                 Assert.Equal(-1, PathHelper.CompareFiles(file, Path.Combine(_dir, "missing")));
                 Assert.Single(PathUtils.FilterFiles(_dir, "bak"));
                 Assert.False(FileUtils.IsFileInUse(file));
+
+                // FileRecycle takes the one file and its backups, not same-named files in subfolders.
+                string nested = Path.Combine(Directory.CreateDirectory(Path.Combine(_dir, "sub")).FullName, Path.GetFileName(file));
+                File.WriteAllText(nested, "three");
+                Assert.True(file.FileRecycle());
+                Assert.False(File.Exists(file) || File.Exists(file + ".bak"));
+                Assert.True(File.Exists(nested));
             }
             finally
             {

@@ -35,7 +35,7 @@ public static class DeleteToRecycleBinExtension
     /// Delete a file to recycle bin.
     /// </summary>
     /// <param name="fileToDelete">full path with file name to be deleted</param>
-    public static bool FileRecycle(this string fileToDelete, SearchOption searchOption = SearchOption.AllDirectories)
+    public static bool FileRecycle(this string fileToDelete, SearchOption searchOption = SearchOption.TopDirectoryOnly)
     {
         LastDeleteToRecycleException = null;
         try
